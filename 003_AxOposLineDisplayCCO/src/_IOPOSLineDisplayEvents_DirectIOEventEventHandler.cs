@@ -1,0 +1,4 @@
+namespace AxOposLineDisplay_CCO
+{
+    public delegate void _IOPOSLineDisplayEvents_DirectIOEventEventHandler(object sender, _IOPOSLineDisplayEvents_DirectIOEventEvent e);
+}

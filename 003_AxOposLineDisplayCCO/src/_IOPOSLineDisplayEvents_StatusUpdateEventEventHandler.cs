@@ -1,0 +1,4 @@
+namespace AxOposLineDisplay_CCO
+{
+    public delegate void _IOPOSLineDisplayEvents_StatusUpdateEventEventHandler(object sender, _IOPOSLineDisplayEvents_StatusUpdateEventEvent e);
+}
