@@ -41,7 +41,7 @@ namespace OposPOSKeyboard_CCO
 	/// </summary>
 	[Guid("ccb90142-b81e-11d2-ab74-0040054c3719")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class OPOSPOSKeyboardClass : IOPOSPOSKeyboard, IConnectionPointContainer, IConnectionPoint
+	public class OPOSPOSKeyboard : IOPOSPOSKeyboard, IConnectionPointContainer, IConnectionPoint
 	{
 		public const int OPOS_E_FAILURE = 111;
 		public const int OPOS_EL_INPUT = 2;
@@ -64,7 +64,7 @@ namespace OposPOSKeyboard_CCO
 		/// <summary>The response the ErrorEvent handlers gave last.</summary>
 		public int LastErrorResponse;
 
-		public OPOSPOSKeyboardClass()
+		public OPOSPOSKeyboard()
 		{
 			for (char c = '0'; c <= '9'; c++)
 				Keys[c.ToString()] = c;
