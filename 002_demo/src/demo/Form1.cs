@@ -14,7 +14,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
-namespace Demo
+namespace demo
 {
 	/// <summary>
 	/// Every handler reaches the device only through Caldanex_LD1, so all device state is the

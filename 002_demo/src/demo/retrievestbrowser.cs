@@ -1,5 +1,5 @@
 /*
- * Builds the path to demo.xml in the application's folder when the form loads.
+ * Shows the text of demo.xml from the application's folder when the form loads.
  */
 using System;
 using System.Windows.Forms;
@@ -12,6 +12,7 @@ namespace demo {
         /// </summary>
         private void RetrieveStBrowser_Load(object eventSender, EventArgs eventArgs) {
             string XmlPath = demo.My.MyProject.Application.Info.DirectoryPath + @"\demo.xml";
+            brwWebBrowser.Text = System.IO.File.ReadAllText(XmlPath);
         }
     }
 }

@@ -5,7 +5,7 @@ namespace demo {
         private System.ComponentModel.IContainer components;
 
         public System.Windows.Forms.ToolTip ToolTip1;
-        private System.Windows.Forms.PictureBox _brwWebBrowser;
+        private System.Windows.Forms.TextBox _brwWebBrowser;
 
         [System.Diagnostics.DebuggerNonUserCode()]
         public RetrieveStBrowser()
@@ -24,7 +24,7 @@ namespace demo {
             base.Dispose(Disposing);
         }
 
-        public virtual System.Windows.Forms.PictureBox brwWebBrowser {
+        public virtual System.Windows.Forms.TextBox brwWebBrowser {
             get { return _brwWebBrowser; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set { _brwWebBrowser = value; }
@@ -36,7 +36,7 @@ namespace demo {
             var resources = new global::System.Resources.ResourceManager(typeof(RetrieveStBrowser));
             components = new global::System.ComponentModel.Container();
             ToolTip1 = new System.Windows.Forms.ToolTip(components);
-            brwWebBrowser = new System.Windows.Forms.PictureBox();
+            brwWebBrowser = new System.Windows.Forms.TextBox();
             SuspendLayout();
             ToolTip1.Active = true;
             StartPosition = System.Windows.Forms.FormStartPosition.Manual;
@@ -71,7 +71,9 @@ namespace demo {
             brwWebBrowser.RightToLeft = System.Windows.Forms.RightToLeft.No;
             brwWebBrowser.TabStop = true;
             brwWebBrowser.Visible = true;
-            brwWebBrowser.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Normal;
+            brwWebBrowser.Multiline = true;
+            brwWebBrowser.ReadOnly = true;
+            brwWebBrowser.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             brwWebBrowser.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
             brwWebBrowser.Name = "brwWebBrowser";
             Controls.Add(brwWebBrowser);
