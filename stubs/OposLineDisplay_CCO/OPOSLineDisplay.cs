@@ -2,8 +2,9 @@
  * Plain stand-in for an OPOS line display, device and control object in one, made by the ActiveX
  * stand-in for the CLSID the AxOPOSLineDisplay wrapper names. It keeps the OPOS state (closed,
  * open, claimed, enabled) and result codes, a screen of DeviceRows x DeviceColumns that it prints
- * to stdout on each change, statistics it counts, and raises its events to the sinks advised
- * through its connection point. It answers to one device name, DeviceNameOfStandIn.
+ * to stdout on each change (state changes too), statistics it counts, and raises its events to
+ * the sinks advised through its connection point. It answers to one device name,
+ * DeviceNameOfStandIn.
  */
 using System;
 using System.Collections.Generic;
@@ -100,6 +101,7 @@ namespace OposLineDisplay_CCO
 			openResult = OPOS_SUCCESS;
 			this.deviceName = deviceName;
 			state = OPOS_S_IDLE;
+			Log("opened " + deviceName);
 			return Done(OPOS_SUCCESS);
 		}
 
@@ -108,6 +110,7 @@ namespace OposLineDisplay_CCO
 			if (state == OPOS_S_CLOSED)
 				return Done(OPOS_E_CLOSED);
 			claimed = true;
+			Log("claimed");
 			return Done(OPOS_SUCCESS);
 		}
 
@@ -130,6 +133,7 @@ namespace OposLineDisplay_CCO
 				else
 					hoursPowered += (DateTime.Now - enabledSince).TotalHours;
 				powerState = enabled ? OPOS_PS_ONLINE : OPOS_PS_OFF;
+				Log(enabled ? "enabled" : "disabled");
 				SOStatusUpdate(powerState);
 			}
 		}
@@ -140,6 +144,7 @@ namespace OposLineDisplay_CCO
 				return resultCode;
 			DeviceEnabled = false;
 			claimed = false;
+			Log("released");
 			return Done(OPOS_SUCCESS);
 		}
 
@@ -151,6 +156,7 @@ namespace OposLineDisplay_CCO
 				ReleaseDevice();
 			state = OPOS_S_CLOSED;
 			deviceName = "";
+			Log("closed");
 			return Done(OPOS_SUCCESS);
 		}
 
@@ -251,7 +257,7 @@ namespace OposLineDisplay_CCO
 				}
 				brightness = value;
 				resultCode = OPOS_SUCCESS;
-				Console.WriteLine("LineDisplay: brightness " + brightness);
+				Log("brightness " + brightness);
 			}
 		}
 
@@ -362,15 +368,20 @@ namespace OposLineDisplay_CCO
 		void Print()
 		{
 			for (int r = 0; r < rows; r++)
-				Console.WriteLine("LineDisplay row " + r + ": |" + new string(screen[r]) + "|");
+				Log("row " + r + ": |" + new string(screen[r]) + "|");
+		}
+
+		static void Log(string line)
+		{
+			Console.WriteLine("LineDisplay " + line);
 			Console.Out.Flush();
 		}
 
-		// --- capabilities and settings the device keeps but does not act on ---
+		// --- capabilities (known once open) and settings the device keeps but does not act on ---
 
 		public int CapBlink { get { return 0; } }
-		public bool CapBrightness { get { return true; } }
-		public int CapCharacterSet { get { return DISP_CCS_ASCII; } }
+		public bool CapBrightness { get { return state != OPOS_S_CLOSED; } }
+		public int CapCharacterSet { get { return state != OPOS_S_CLOSED ? DISP_CCS_ASCII : 0; } }
 		public bool CapDescriptors { get { return false; } }
 		public bool CapHMarquee { get { return false; } }
 		public bool CapICharWait { get { return false; } }
@@ -383,11 +394,11 @@ namespace OposLineDisplay_CCO
 		public bool CapBitmap { get { return false; } }
 		public bool CapMapCharacterSet { get { return false; } }
 		public bool CapScreenMode { get { return false; } }
-		public bool CapStatisticsReporting { get { return true; } }
+		public bool CapStatisticsReporting { get { return state != OPOS_S_CLOSED; } }
 		public bool CapUpdateStatistics { get { return false; } }
 		public bool CapCompareFirmwareVersion { get { return false; } }
 		public bool CapUpdateFirmware { get { return false; } }
-		public int CapPowerReporting { get { return OPOS_PR_ADVANCED; } }
+		public int CapPowerReporting { get { return state != OPOS_S_CLOSED ? OPOS_PR_ADVANCED : 0; } }
 		public int PowerState { get { return powerState; } }
 		public int PowerNotify { get; set; }
 		public int CharacterSet
