@@ -106,6 +106,17 @@ namespace GraphicDisplay_SetupTool
         // The enumerating constants.
         //==============================================================
 
+        /// <summary>
+        /// The kind byte of an album, as the display takes it (IMAGE_KIND_*). The poster album is
+        /// the default one: its images go to the display's direct-image area.
+        /// </summary>
+        internal enum EnumAlbumKind : byte
+        {
+            PosterAlbum = IMAGE_KIND_POSTER,
+            FullScreenAlbum = IMAGE_KIND_FULLSCREEN,
+            DefaultAlbum = PosterAlbum
+        }
+
         internal enum EnumCommandMode : int
         {
             /// <summary>
@@ -179,6 +190,17 @@ namespace GraphicDisplay_SetupTool
             DeleteDefaultImage = 20,
             DeleteAllDeviceImages = 21,
             Maximum = 22
+        }
+
+        /// <summary>
+        /// The display's image areas by the kind byte that shows them: logo 0x78/0x79 (the default
+        /// image), direct 0x7C/0x7D (poster), background 0x8C/0x8D (full screen).
+        /// </summary>
+        internal enum EnumDeviceImageAreaKind : byte
+        {
+            DirectImage = IMAGE_KIND_POSTER,
+            BackgroundImage = IMAGE_KIND_FULLSCREEN,
+            LogoImage = IMAGE_KIND_DEFAULT
         }
 
         /// <summary>
@@ -327,6 +349,10 @@ namespace GraphicDisplay_SetupTool
             CHINESEFONT,
             USER_PROJECT_NAME,
             /// <summary>
+            /// A line of the configuration text with no "=": kept as it was read.
+            /// </summary>
+            DEFAULT_COMMENT_TITLE,
+            /// <summary>
             /// -1 lies outside 0..102, so it can mark "no item" without colliding with a real
             /// member.
             /// </summary>
@@ -354,7 +380,8 @@ namespace GraphicDisplay_SetupTool
             MoveTop,
             MoveEnd,
             MoveUp,
-            MoveDown
+            MoveDown,
+            Undo
         }
 
         /// <summary>
@@ -416,6 +443,14 @@ namespace GraphicDisplay_SetupTool
         }
 
         /// <summary>
+        /// The text lines whose colours the project file keeps, numbered from 1.
+        /// </summary>
+        internal enum EnumPDLineColorID : int
+        {
+            PDLINECOLOR_ID_MAX = DEVICE_LINE_COUNT_MAX
+        }
+
+        /// <summary>
         /// The values are implicit from 0, with NotSupport at 5.
         /// </summary>
         internal enum EnumTextDisplaySizeMode : int
@@ -460,6 +495,15 @@ namespace GraphicDisplay_SetupTool
             ApplicationLanguage = 7,
             LastImageSelectedPath = 8,
             Maximum = 9
+        }
+
+        /// <summary>
+        /// The XMODEM control bytes that end a transfer.
+        /// </summary>
+        internal enum XModemRESULT : byte
+        {
+            EOT = XMODEM_PROTOCOL_EOT,
+            CAN = XMODEM_PROTOCOL_CAN
         }
 
         /// <summary>

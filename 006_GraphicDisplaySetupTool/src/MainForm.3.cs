@@ -411,9 +411,9 @@ namespace GraphicDisplay_SetupTool
                         DeviceCommandResultArray[(int)CurrentDeviceCommand] = EnumTransferDoneResult.Completed;
                     }
                 }
-                if (f != null)
+                if (TransferFunctionCallBack != null)
                 {
-                    f();
+                    TransferFunctionCallBack();
                 }
             }
             else
@@ -433,9 +433,9 @@ namespace GraphicDisplay_SetupTool
                         {
                             DeviceCommandResultArray[(int)CurrentDeviceCommand] = EnumTransferDoneResult.FinalAnswerTimeout;
                         }
-                        if (f != null)
+                        if (TransferFunctionCallBack != null)
                         {
-                            f();
+                            TransferFunctionCallBack();
                         }
                     }
                 }
@@ -446,9 +446,9 @@ namespace GraphicDisplay_SetupTool
                         tmrCheckFinalAnswered.Enabled = false;
                         PortMeasureTimer = 0;
                         DeviceCommandResultArray[(int)CurrentDeviceCommand] = EnumTransferDoneResult.ApplicationTimeout;
-                        if (f != null)
+                        if (TransferFunctionCallBack != null)
                         {
-                            f();
+                            TransferFunctionCallBack();
                         }
                     }
                 }
@@ -460,11 +460,11 @@ namespace GraphicDisplay_SetupTool
             DeviceCommandResultArray[(int)Command] = EnumTransferDoneResult.None;
             if (CallBackFunction != null)
             {
-                f = new TransferDoneEventHandler(CallBackFunction);
+                TransferFunctionCallBack = new TransferDoneEventHandler(CallBackFunction);
             }
             else
             {
-                f = null;
+                TransferFunctionCallBack = null;
             }
             PortMeasureTimer = 0;
             IsDisplayDeviceAnswered = false;
@@ -474,7 +474,7 @@ namespace GraphicDisplay_SetupTool
             // start waiting for the final answer
             if (CallBackFunction != null)
             {
-                g(CallBackTimeout);
+                WaitingFinalAnsweredCallBack(CallBackTimeout);
             }
         }
 
@@ -566,7 +566,7 @@ namespace GraphicDisplay_SetupTool
 
         private void ReadDeviceConfigurationCallBack()
         {
-            f = null;
+            TransferFunctionCallBack = null;
             if (DeviceCommandResultArray[(int)EnumDeviceCommand.GetAllDisplayCommandItems] == EnumTransferDoneResult.Completed)
             {
                 if (RS232ReceiveBuffer[0] == 0x3E)

@@ -106,7 +106,7 @@ namespace GraphicDisplay_SetupTool
         }
         private void WriteDeviceConfigurationCallBack()
         {
-            f = null;
+            TransferFunctionCallBack = null;
 
             string ShowMessage = "Write Configuration to Device is ";
             EnumTransferDoneResult Result = DeviceCommandResultArray[(int)EnumDeviceCommand.SetAllDisplayCommandItems];

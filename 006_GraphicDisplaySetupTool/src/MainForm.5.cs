@@ -4,10 +4,6 @@ using System.Resources;
 using System.Drawing;
 using System.Text;
 using MessagingToolkit.QRCode.Codec;
-using MessagingToolkit.QRCode.Codec.Data;
-using MessagingToolkit.QRCode.Codec.Reader;
-using MessagingToolkit.QRCode.Codec.Ecc;
-using MessagingToolkit.QRCode.Codec.Extensions;
 
 namespace GraphicDisplay_SetupTool
 {
@@ -394,11 +390,7 @@ namespace GraphicDisplay_SetupTool
 		/// <summary>
 		///  文字顯示區設定值
 		/// </summary>
-		public const uint DEVICE_RESOLUTION_WIDTH = 800;
-		public const uint DEVICE_RESOLUTION_HEIGHT = 480;
 		public const uint DEFAULT_PD_START_POSITION = 0;
-		public const uint DEFAULT_PD_SIZE_WIDTH = 800;
-		public const uint DEFAULT_PD_SIZE_HEIGHT = 240;
 
 		/// <summary>
 		///  依據圖形編輯器來更新顯示顏色的控制項
@@ -608,27 +600,27 @@ namespace GraphicDisplay_SetupTool
 			if ((PD_SIZE_W == DEFAULT_PD_SIZE_WIDTH) && (PD_SIZE_H == DEVICE_RESOLUTION_HEIGHT) && (PD_POS_X == DEFAULT_PD_START_POSITION) && (PD_POS_Y == DEFAULT_PD_START_POSITION))
 			{
 				Result = true;
-				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.TEXT_DISPLAY_SIZE_MAX;
+				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.Full_PD_Size;
 			}
 			else if ((PD_SIZE_W == DEFAULT_PD_SIZE_WIDTH) && (PD_SIZE_H == DEFAULT_PD_SIZE_HEIGHT) && (PD_POS_X == DEFAULT_PD_START_POSITION) && (PD_POS_Y == DEFAULT_PD_START_POSITION))
 			{
 				Result = true;
-				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.TEXT_DISPLAY_SIZE; /*800x240上半部*/
+				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.Half_PD_Size_Top; /*800x240上半部*/
 			}
 			else if ((PD_SIZE_W == DEFAULT_PD_SIZE_WIDTH) && (PD_SIZE_H == DEFAULT_PD_SIZE_HEIGHT) && (PD_POS_X == DEFAULT_PD_START_POSITION) && (PD_POS_Y == DEFAULT_PD_SIZE_HEIGHT))
 			{
 				Result = true;
-				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.TEXT_DISPLAY_SIZE_HALF; /*800x240下半部*/
+				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.Half_PD_Size_Down; /*800x240下半部*/
 			}
 			else if ((PD_SIZE_W == (DEFAULT_PD_SIZE_WIDTH / 2)) && (PD_SIZE_H == DEVICE_RESOLUTION_HEIGHT) && (PD_POS_X == (DEFAULT_PD_SIZE_WIDTH / 2)) && (PD_POS_Y == DEFAULT_PD_START_POSITION))
 			{
 				Result = true;
-				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.TEXT_DISPLAY_SIZE_RIGHT; /*400x480右半邊*/
+				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.Half_PD_Size_Right; /*400x480右半邊*/
 			}
 			else if ((PD_SIZE_W == (DEFAULT_PD_SIZE_WIDTH / 2)) && (PD_SIZE_H == DEVICE_RESOLUTION_HEIGHT) && (PD_POS_X == DEFAULT_PD_START_POSITION) && (PD_POS_Y == DEFAULT_PD_START_POSITION))
 			{
 				Result = true;
-				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.TEXT_DISPLAY_SIZE_LEFT; /*400x480左半邊*/
+				comboTextDisplaySizeMode.SelectedIndex = (int)EnumTextDisplaySizeMode.Half_PD_Size_Left; /*400x480左半邊*/
 			}
 			
 			// 產生混合指令不匹配 - 表示不在建議設定裡面

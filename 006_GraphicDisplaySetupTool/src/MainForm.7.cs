@@ -606,7 +606,7 @@ namespace GraphicDisplay_SetupTool
 
         private void DeleteDefaultLogoCallBack()
         {
-            TransferDoneCallback = null;
+            TransferFunctionCallBack = null;
             EnumTransferDoneResult doneResult = DeviceCommandResultArray[DEFAULT_PD_CHAR_COUNT];
 
             if ((doneResult == EnumTransferDoneResult.Completed) || (doneResult == EnumTransferDoneResult.FinalAnswerNAK))

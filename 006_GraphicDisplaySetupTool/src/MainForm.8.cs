@@ -6,11 +6,6 @@ using System.Media;
 using System.Text;
 using System.Windows.Forms;
 using MessagingToolkit.Barcode;
-using MessagingToolkit.Barcode.Oned;
-using MessagingToolkit.Barcode.Bidimentional;
-using MessagingToolkit.Barcode.Helper;
-using MessagingToolkit.Barcode.Provider;
-using MessagingToolkit.Barcode.Common;
 
 namespace GraphicDisplay_SetupTool
 {
@@ -19,7 +14,7 @@ namespace GraphicDisplay_SetupTool
         //開始下載韌體檔案
         private void DownloadFirmwareFileCallBack()
         {
-            _TransferDoneCallback = null;
+            TransferFunctionCallBack = null;
 
             /*************
              * 重置顯示回應變數
@@ -38,7 +33,7 @@ namespace GraphicDisplay_SetupTool
                 /***********
                 * 第一次回應要求下一个封包資料傳送
                 * **/
-                _TransferDoneCallback = DownloadFirmwareFileCallBack;
+                TransferFunctionCallBack = DownloadFirmwareFileCallBack;
                 IsReceivedAcknowledge = true;
                 IsReadyForNextPacket = true;
 
@@ -194,7 +189,7 @@ namespace GraphicDisplay_SetupTool
                     IsReceivedAcknowledge = false;
                     port_DataSend();
 
-                    FirmTransferTimeouteHandle(10000);
+                    WaitingFinalAnsweredCallBack(10000);
                 }
 
             }
@@ -211,9 +206,9 @@ namespace GraphicDisplay_SetupTool
 
                     DeviceCommandResultArray[(int)CurrentDeviceCommand] = EnumTransferDoneResult.ApplicationTimeout;
 
-                    if (_TransferDoneCallback != null)
+                    if (TransferFunctionCallBack != null)
                     {
-                        _TransferDoneCallback();
+                        TransferFunctionCallBack();
                     }
                 }
             }
@@ -275,9 +270,9 @@ namespace GraphicDisplay_SetupTool
             if (IsExecutable == false)
             {
                 DeviceCommandResultArray[(int)DownloadMode] = EnumTransferDoneResult.FileError;
-                if (_TransferDoneCallback != null)
+                if (TransferFunctionCallBack != null)
                 {
-                    _TransferDoneCallback();
+                    TransferFunctionCallBack();
                 }
                 return;
             }
@@ -370,7 +365,7 @@ namespace GraphicDisplay_SetupTool
              * **/
             if (DownloadMode == EnumDeviceCommand.DownloadImageXModemMode)
             {
-                FirmTransferTimeouteHandle(5000);
+                WaitingFinalAnsweredCallBack(5000);
             }
             else
             {
@@ -411,7 +406,7 @@ namespace GraphicDisplay_SetupTool
                 IsDisplayDeviceAnswered = false;
                 IsReceivedAcknowledge = false;
                 PortMeasureTimer = 0;
-                FirmTransferTimeouteHandle(5000);
+                WaitingFinalAnsweredCallBack(5000);
 
             }
 
@@ -438,7 +433,7 @@ namespace GraphicDisplay_SetupTool
         //開始執行圖片傳輸前，確認傳輸大小是否足夠之返回函數
         private void GetDeviceFreeMemoryBeforeTransferImageCallBack()
         {
-            _TransferDoneCallback = null;
+            TransferFunctionCallBack = null;
             if (CallerObjectForTransferImageToDevice == null)
             {
                 return;
@@ -501,7 +496,7 @@ namespace GraphicDisplay_SetupTool
         //開始執行圖片傳輸前，需要先將裝置中所有資料圖片暨背景圖檔案刪除 返回函數
         private void DeleteAllImagesFromDeviceCallBack()
         {
-            _TransferDoneCallback = null;
+            TransferFunctionCallBack = null;
             if (CallerObjectForTransferImageToDevice == null)
             {
                 return;
@@ -559,14 +554,14 @@ namespace GraphicDisplay_SetupTool
             GrobalTransferProgressBar.Visible = false;
             lblTransferItemsCount.Visible = false;
             SetEditorAvailableCondition(false);
-            _TransferDoneCallback = DownloadDefaultImageCallBack;
+            TransferFunctionCallBack = DownloadDefaultImageCallBack;
             TransferImageToDevice(EnumDeviceCommand.DownloadImageXModemMode, (byte)EnumDeviceImageAreaKind.LogoImage, DeviceDefaultImage.ImageName, DeviceDefaultImage.PathName + "\\" + DeviceDefaultImage.FileName);
         }
 
         //按鍵觸發事件---Download Default Image 返回函數
         private void DownloadDefaultImageCallBack()
         {
-            _TransferDoneCallback = null;
+            TransferFunctionCallBack = null;
             
             /***********
              * 重置顯示回應變數
@@ -583,7 +578,7 @@ namespace GraphicDisplay_SetupTool
                     /***********
                     * 第一次回應要求下一个封包資料傳送
                     * **/
-                    _TransferDoneCallback = DownloadDefaultImageCallBack;
+                    TransferFunctionCallBack = DownloadDefaultImageCallBack;
                     IsReceivedAcknowledge = true;
                     IsReadyForNextPacket = true;
 
@@ -634,7 +629,7 @@ namespace GraphicDisplay_SetupTool
             }
 
             byte ImageKind = (byte)EnumDeviceImageAreaKind.DirectImage;
-            if (ImageAlbumCollection[comboUserAlbums.SelectedIndex].AlbumKind != EnumAlbumKind.DefaultAlbum)
+            if (ImageAlbumCollection[comboUserAlbums.SelectedIndex].AlbumKind != (byte)EnumAlbumKind.DefaultAlbum)
             {
                 ImageKind = (byte)EnumDeviceImageAreaKind.BackgroundImage;
             }
@@ -696,7 +691,7 @@ namespace GraphicDisplay_SetupTool
                 GrobalTransferProgressBar.Value = 0;
                 lblTransferItemsCount.Text = CompletedDownloadImageCount.ToString() + " / " + GrobalDownloadImageCount.ToString();
                 SetEditorAvailableCondition(false);
-                _TransferDoneCallback = DownloadAlbumImagesCallBack;
+                TransferFunctionCallBack = DownloadAlbumImagesCallBack;
                 TransferImageToDevice(EnumDeviceCommand.DownloadImageDirectMode, ImageKind, currengImageItem.ImageName, fullFileName);
             }
             else
@@ -735,7 +730,7 @@ namespace GraphicDisplay_SetupTool
                 string fullFileName = currengImageItem.PathName + "\\" + currengImageItem.FileName;
 
                 byte ImageKind = (byte)EnumDeviceImageAreaKind.DirectImage;
-                if (ImageAlbumCollection[userAlbumIndex].AlbumKind != EnumAlbumKind.DefaultAlbum)
+                if (ImageAlbumCollection[userAlbumIndex].AlbumKind != (byte)EnumAlbumKind.DefaultAlbum)
                 {
                     ImageKind = (byte)EnumDeviceImageAreaKind.BackgroundImage;
                 }
@@ -746,7 +741,7 @@ namespace GraphicDisplay_SetupTool
                 /***********
                  * 重置回輔函數
                  * **/
-                _TransferDoneCallback = null;
+                TransferFunctionCallBack = null;
                 SetEditorAvailableCondition(true);
 
                 /**************
