@@ -121,6 +121,7 @@ namespace GraphicDisplay_SetupTool
         internal void ResetDialog(Bitmap SourceBitmap)
         {
             OriginalBitmap = SourceBitmap;
+            CurrentBitmap = SourceBitmap;
             IsDoAnyChange = false;
             GeneratedBarcodeImage = null;
             tbxBarcodeString.Text = String.Empty;

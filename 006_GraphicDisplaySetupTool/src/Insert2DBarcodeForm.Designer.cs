@@ -294,6 +294,7 @@ namespace GraphicDisplay_SetupTool
     internal void ResetDialog(Bitmap SourceBitmap)
     {
       this.OriginalBitmap = SourceBitmap;
+      this.CurrentBitmap = SourceBitmap;
       this.IsDoAnyChange = false;
       GeneratedBarcodeImage = null;
 
