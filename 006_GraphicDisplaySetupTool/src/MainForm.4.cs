@@ -269,7 +269,7 @@ namespace GraphicDisplay_SetupTool
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.FONT_COLOR_G, COLOR_DEEP_MAXIMUM);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.FONT_COLOR_B, COLOR_DEEP_MAXIMUM);
                 EnumDisplayCommand EnumLineFontColorR, EnumLineFontColorG, EnumLineFontColorB;
-                for (int i = 1; i < 12; i++)
+                for (int i = 1; i <= 12; i++)
                 {
                     SearchLineFontColorEnums(i, out EnumLineFontColorR, out EnumLineFontColorG, out EnumLineFontColorB);
                     UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumLineFontColorR, COLOR_DEEP_UNAVAILABLE);
@@ -279,7 +279,7 @@ namespace GraphicDisplay_SetupTool
                 numericCurrentLineFontNumber.Value = 1;
 
                 EnumDisplayCommand EnumLineBackgroundColorR, EnumLineBackgroundColorG, EnumLineBackgroundColorB;
-                for (int i = 1; i < 12; i++)
+                for (int i = 1; i <= 12; i++)
                 {
                     SearchLineBackgroundColorEnums(i, out EnumLineBackgroundColorR, out EnumLineBackgroundColorG, out EnumLineBackgroundColorB);
                     UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumLineBackgroundColorR, COLOR_DEEP_UNAVAILABLE);
@@ -321,7 +321,7 @@ namespace GraphicDisplay_SetupTool
                 UpdateDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_G, -1, COLOR_DEEP_MAXIMUM);
                 UpdateDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_B, -1, COLOR_DEEP_MAXIMUM);
                 EnumDisplayCommand EnumLineFontColorR, EnumLineFontColorG, EnumLineFontColorB;
-                for (int i = 1; i < 12; i++)
+                for (int i = 1; i <= 12; i++)
                 {
                     SearchLineFontColorEnums(i, out EnumLineFontColorR, out EnumLineFontColorG, out EnumLineFontColorB);
                     UpdateDisplayCommandItem(EnumLineFontColorR, -1, COLOR_DEEP_UNAVAILABLE);
@@ -331,7 +331,7 @@ namespace GraphicDisplay_SetupTool
                 numericCurrentLineFontNumber.Value = 1;
 
                 EnumDisplayCommand EnumLineBackgroundColorR, EnumLineBackgroundColorG, EnumLineBackgroundColorB;
-                for (int i = 1; i < 12; i++)
+                for (int i = 1; i <= 12; i++)
                 {
                     SearchLineBackgroundColorEnums(i, out EnumLineBackgroundColorR, out EnumLineBackgroundColorG, out EnumLineBackgroundColorB);
                     UpdateDisplayCommandItem(EnumLineBackgroundColorR, -1, COLOR_DEEP_UNAVAILABLE);

@@ -82,7 +82,7 @@ namespace GraphicDisplay_SetupTool
             if ((FullFileName == string.Empty) || (!File.Exists(FullFileName)))
                 return;
 
-            Image SourceImage = Image.FromFile(FullFileName);
+            Image SourceImage = Image.FromStream(new MemoryStream(File.ReadAllBytes(FullFileName)));
             
             Size oSize = GetThumbnailSize(SourceImage, PicturePreviewBox.Size);
             PicturePreviewBox.Image = SourceImage.GetThumbnailImage(
