@@ -279,17 +279,17 @@ namespace MessagingToolkit.Barcode
             return "0123456789-"[sum % 11];
         }
 
-        /// <summary>USPS Facing Identification Marks A to E: nine positions, a bar where the pattern has 1.</summary>
+        /// <summary>USPS Facing Identification Marks A to D: nine positions, a bar where the pattern has 1.</summary>
         private static LinearSymbol Fim(string content)
         {
             Dictionary<string, string> patterns = new Dictionary<string, string>
             {
-                { "A", "110010011" }, { "B", "101101101" }, { "C", "110101011" }, { "D", "111010111" }, { "E", "101000101" }
+                { "A", "110010011" }, { "B", "101101101" }, { "C", "110101011" }, { "D", "111010111" }
             };
             string key = content.Trim().ToUpperInvariant();
             if (!patterns.ContainsKey(key))
             {
-                throw new ArgumentException("FIM is A, B, C, D or E");
+                throw new ArgumentException("FIM is A, B, C or D");
             }
             List<bool> modules = new List<bool>();
             foreach (char position in patterns[key])
