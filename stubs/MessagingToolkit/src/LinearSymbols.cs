@@ -1,10 +1,11 @@
 /*
  * Part of the stand-in for the MessagingToolkit barcode library (not served by NuGet): the one-dimensional
  * formats of Insert1DBarcodeForm as module patterns (true = bar, one entry a module). Codabar, Code 39 (and
- * its full ASCII extension), Code 93, Code 128 (auto or forced to set A, B or C), EAN-13, EAN-8, UPC-A,
- * UPC-E (UPC-A as EAN-13 with a leading 0), Interleaved 2 of 5 and MSI come from ZXing.Net's writers; Bookland, ITF-14, LOGMARS and the MSI
- * variants get their check digits here first. Code 11, FIM, PostNet, Standard (Industrial) 2 of 5, Telepen
- * and the UPC/EAN 2 and 5 digit add-ons are built here from their public symbology rules.
+ * its full ASCII extension), Code 93, Code 128 (auto or forced to set A, B or C), EAN-13, EAN-8, UPC-A (as
+ * EAN-13 with a leading 0), UPC-E, Interleaved 2 of 5 and MSI come from ZXing.Net's writers; Bookland,
+ * EAN, UPC-A, ITF-14, LOGMARS and the MSI variants get their check digits here first (a given EAN/UPC
+ * check digit must be right). Code 11, FIM, PostNet, Standard (Industrial) 2 of 5, Telepen and the UPC/EAN
+ * 2 and 5 digit add-ons are built here from their public symbology rules.
  */
 using System;
 using System.Collections.Generic;
@@ -62,13 +63,13 @@ namespace MessagingToolkit.Barcode
                     RequireAscii(content);
                     return Zxing(new Code93Writer(), content);
                 case BarcodeFormat.EAN13:
-                    return Zxing(new EAN13Writer(), content);
+                    return Zxing(new EAN13Writer(), WithGs1CheckDigit(content, 13));
                 case BarcodeFormat.EAN8:
-                    return Zxing(new EAN8Writer(), content);
+                    return Zxing(new EAN8Writer(), WithGs1CheckDigit(content, 8));
                 case BarcodeFormat.UPCA:
                     // UPC-A is EAN-13 with a leading 0.
-                    RequireDigits(content);
-                    return new LinearSymbol { Modules = new EAN13Writer().encode("0" + content), Text = content };
+                    string upca = WithGs1CheckDigit(content, 12);
+                    return new LinearSymbol { Modules = new EAN13Writer().encode("0" + upca), Text = upca };
                 case BarcodeFormat.UPCE:
                     return Zxing(new UPCEWriter(), content);
                 case BarcodeFormat.ITF:
