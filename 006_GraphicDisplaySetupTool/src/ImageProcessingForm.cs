@@ -85,7 +85,7 @@ namespace GraphicDisplay_SetupTool
             }
 
             this.OriginalImagePath = ImagePath;
-            this.OriginalBitmap = this.CurrentBitmap = (Bitmap)Bitmap.FromFile(ImagePath);
+            this.OriginalBitmap = this.CurrentBitmap = (Bitmap)Bitmap.FromStream(new MemoryStream(File.ReadAllBytes(ImagePath)));
             PreviewProcessingImage(ImagePath);
 
             btnRemoveCropArea_Click(null, null);
@@ -176,7 +176,7 @@ namespace GraphicDisplay_SetupTool
                 CurrentImageListNumber = LastImageListNumber;
             }
 
-            if (!(CurrentImageListNumber < IMAGE_STACK_MAXIMUM - 1))
+            if (!(CurrentImageListNumber < IMAGE_STACK_MAXIMUM))
             {
                 CurrentImageListNumber = LastImageListNumber = IMAGE_STACK_MAXIMUM - 1;
                 return (CurrentBitmap);
@@ -244,7 +244,7 @@ namespace GraphicDisplay_SetupTool
 
             try
             {
-                Image imageTGAOrigin = Image.FromFile(FullFileName);
+                Image imageTGAOrigin = Image.FromStream(new MemoryStream(File.ReadAllBytes(FullFileName)));
 
                 Size ThumbnailSize = this.MainObject.GetThumbnailSize(imageTGAOrigin, ProcessingPreviewBox.Size);
                 ProcessingPreviewBox.Image = imageTGAOrigin.GetThumbnailImage(ThumbnailSize.Width, ThumbnailSize.Height, null, IntPtr.Zero);
@@ -2083,7 +2083,7 @@ namespace GraphicDisplay_SetupTool
                 btnZoomCenter.Visible = false;
             }
 
-            if (ThumbnailImageWidth >= this.CurrentBitmap.Width || ThumbnailImageHeight >= this.CurrentBitmap.Height)
+            if (this.CurrentBitmap == null || ThumbnailImageWidth >= this.CurrentBitmap.Width || ThumbnailImageHeight >= this.CurrentBitmap.Height)
             {
                 btnImageZoomOut.Enabled = false;
             }

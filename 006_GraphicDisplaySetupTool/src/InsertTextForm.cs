@@ -73,6 +73,7 @@ namespace GraphicDisplay_SetupTool
         internal void ResetDialog(Bitmap SourceBitmap)
         {
             OriginalBitmap = SourceBitmap;
+            CurrentBitmap = SourceBitmap;
             IsDoAnyChange = false;
 
             // パラメータ初期化

@@ -48,6 +48,7 @@ namespace GraphicDisplay_SetupTool
         internal void ResetDialog(Bitmap SourceBitmap)
         {
             OriginalBitmap = SourceBitmap;
+            CurrentBitmap = SourceBitmap;
             IsDoAnyChange = false;
 
             // A value of 10 means gamma 1.0. Setting PreviousGammaValue to match means nothing is
