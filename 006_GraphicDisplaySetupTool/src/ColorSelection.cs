@@ -799,7 +799,7 @@ namespace GraphicDisplay_SetupTool
 			TargetTextG = null;
 			TargetTextB = null;
 			label1.Text = String.Empty;
-			Hide();
+			Close();
 		}
 
 		private void ColorSelection_Paint(object sender, PaintEventArgs e)

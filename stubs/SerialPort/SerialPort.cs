@@ -53,7 +53,7 @@ namespace System.IO.Ports
             foreach (string prefix in new[] { "ttyS", "ttyUSB", "ttyACM" })
             {
                 names.AddRange(Directory.GetFileSystemEntries("/dev", prefix + "*")
-                    .Where(n => n.Length > prefix.Length + 5 && n.Substring(prefix.Length + 5).All(char.IsDigit))
+                    .Where(n => n.Length > prefix.Length + 5 && n.Substring(prefix.Length + 5).All(char.IsDigit) && File.Exists(n))
                     .OrderBy(n => int.Parse(n.Substring(prefix.Length + 5))));
             }
             return names.ToArray();
