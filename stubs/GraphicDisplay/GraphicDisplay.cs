@@ -482,6 +482,9 @@ namespace GraphicDisplayStandIn
             {
                 mode = Mode.Command;
                 Store();
+                // on a serial line these last bytes take their time to arrive (10 bits each at 115200 baud), and the
+                // tool starts waiting for the answer once it has written them: a pty hands them over at once
+                Thread.Sleep(n * 10 * 1000 / 115200 + 1);
                 Send(ACK);
                 Log("direct image transfer done -> ACK");
             }
