@@ -710,7 +710,11 @@ namespace GraphicDisplay_SetupTool
 
                 imageItem.ImageWidth = ImageProcessingDialog.InternalCurrentBitmap.Width;
                 imageItem.ImageHeight = ImageProcessingDialog.InternalCurrentBitmap.Height;
-                ImageProcessingDialog.InternalCurrentBitmap.Save(imageItem.PathName + "\\" + imageItem.FileName, ImageFormat.Jpeg);
+                // written through File: Mono's Image.Save does not map the '\' paths
+                using (FileStream savedFile = File.Create(imageItem.PathName + "\\" + imageItem.FileName))
+                {
+                    ImageProcessingDialog.InternalCurrentBitmap.Save(savedFile, ImageFormat.Jpeg);
+                }
                 FileInfo fileInfo = new FileInfo(imageItem.PathName + "\\" + imageItem.FileName);
                 imageItem.ImageSize = fileInfo.Length;
 

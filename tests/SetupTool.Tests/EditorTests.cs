@@ -1,0 +1,280 @@
+// Issue 9 jobs 1-4 and 6: the image editor opened by MainForm's btnImageProcessing_Click on an album image made for
+// the run (80x40 JPEG: top left red, bottom left green, right half blue), driven through its buttons and dialogs,
+// then Save or Abort; the pixels of the editor's result and of the saved album file are checked.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using GraphicDisplay_SetupTool;
+using Xunit;
+
+namespace SetupTool.Tests
+{
+    public class EditorTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private static readonly Color Red = Color.FromArgb(200, 0, 0), Green = Color.FromArgb(0, 160, 0), Blue = Color.FromArgb(0, 0, 200);
+        private static readonly string[] Dialogs = { "SetContrastDialog", "SetBrightnessDialog", "ColorFilterDialog", "SetGammaDialog", "InsertTextDialog", "ImageResizeDialog" };
+
+        private static object Get(object owner, string name)
+        {
+            return owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        private static void Click(object owner, string button)
+        {
+            ((Button)Get(owner, button)).PerformClick();
+        }
+
+        private static void Call(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, Any).Invoke(owner, new object[] { null, null });
+        }
+
+        private static Bitmap Image(ImageProcessingForm editor)
+        {
+            return (Bitmap)typeof(ImageProcessingForm).GetProperty("InternalCurrentBitmap", Any).GetValue(editor);
+        }
+
+        private static void Near(Color expected, Bitmap image, int x, int y)
+        {
+            Color actual = image.GetPixel(x, y);
+            Assert.True(Math.Abs(expected.R - actual.R) < 40 && Math.Abs(expected.G - actual.G) < 40 && Math.Abs(expected.B - actual.B) < 40,
+                "pixel (" + x + "," + y + ") is " + actual + ", expected about " + expected);
+        }
+
+        private static void Crop(ImageProcessingForm editor, int x, int y, int width, int height)
+        {
+            ((TextBox)Get(editor, "tbxCropStartX")).Text = x.ToString();
+            ((TextBox)Get(editor, "tbxCropStartY")).Text = y.ToString();
+            ((TextBox)Get(editor, "tbxCropWidth")).Text = width.ToString();
+            ((TextBox)Get(editor, "tbxCropHeight")).Text = height.ToString();
+            Click(editor, "btnCropArea");
+        }
+
+        // Makes MainForm as Program does, adds the run's image to the first album and runs btnImageProcessing_Click on
+        // it. A timer answers message boxes and runs each step once its form (the editor, or the editor's dialog named)
+        // is shown and the step before has settled; a failing step closes every dialog. Then after(main, album file).
+        private static void Run((string form, Action<ImageProcessingForm> act)[] steps, Action<MainForm, string> after)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                MainForm main = null;
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+                string path = Path.Combine(Path.GetTempPath(), "editor-album-" + Guid.NewGuid().ToString("N") + ".jpg");
+                try
+                {
+                    main = new MainForm();
+                    main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "MainForm_FormClosed");
+                    ImageProcessingForm editor = (ImageProcessingForm)Get(main, "ImageProcessingDialog");
+                    int next = 0;
+                    DateTime settled = DateTime.Now;
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                        {
+                            open.DialogResult = DialogResult.OK;
+                        }
+                        if (next >= steps.Length || DateTime.Now < settled.AddMilliseconds(200))
+                        {
+                            return;
+                        }
+                        Form target = steps[next].form == null ? editor : (Form)Get(editor, steps[next].form);
+                        if (target.Visible && (steps[next].form != null || Dialogs.All(d => !((Form)Get(editor, d)).Visible)))
+                        {
+                            Action<ImageProcessingForm> act = steps[next++].act;
+                            settled = DateTime.Now;
+                            // posted, so that a step that opens a dialog does not hold the timer
+                            editor.BeginInvoke((Action)(() =>
+                            {
+                                try { act(editor); }
+                                catch (Exception failure)
+                                {
+                                    error = failure is TargetInvocationException ? failure.InnerException : failure;
+                                    next = steps.Length;
+                                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
+                                    {
+                                        open.DialogResult = DialogResult.Cancel;
+                                    }
+                                }
+                            }));
+                        }
+                        else if (DateTime.Now > settled.AddSeconds(20))
+                        {
+                            error = new TimeoutException("step " + next + " never became ready");
+                            next = steps.Length;
+                            editor.DialogResult = DialogResult.Cancel;
+                        }
+                    };
+                    timer.Start();
+                    main.Show();
+                    Application.DoEvents();
+                    using (Bitmap picture = new Bitmap(80, 40))
+                    {
+                        using (Graphics graphics = Graphics.FromImage(picture))
+                        {
+                            graphics.Clear(Blue);
+                            graphics.FillRectangle(new SolidBrush(Red), 0, 0, 40, 20);
+                            graphics.FillRectangle(new SolidBrush(Green), 0, 20, 40, 20);
+                        }
+                        picture.Save(path, ImageFormat.Jpeg);
+                    }
+                    ComboBox albums = (ComboBox)Get(main, "comboUserAlbums");
+                    albums.SelectedIndex = 0;
+                    Type operation = typeof(MainForm).GetNestedType("EnumImageListOperation", Any);
+                    typeof(MainForm).GetMethod("ImageListOperation", Any).Invoke(main, new object[] { Enum.Parse(operation, "AddToLast"), -1, path });
+                    typeof(MainForm).GetMethod("btnImageProcessing_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
+                    if (error == null)
+                    {
+                        Assert.Equal(steps.Length, next);
+                        System.Collections.IList items = (System.Collections.IList)Get(((System.Collections.IList)Get(main, "ImageAlbumCollection"))[0], "ImageListCollection");
+                        object item = items[items.Count - 1];
+                        after(main, Path.Combine((string)Get(item, "PathName"), (string)Get(item, "FileName")).Replace('\\', Path.DirectorySeparatorChar));
+                    }
+                }
+                catch (Exception e)
+                {
+                    error = error ?? (e is TargetInvocationException ? e.InnerException : e);
+                }
+                finally
+                {
+                    timer.Stop();
+                    File.Delete(path);
+                    if (main != null)
+                    {
+                        main.Dispose();
+                    }
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(120000))
+            {
+                throw new TimeoutException("the editor did not close");
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        // The album item's size as the list holds it, checked against the file at its path.
+        private static void SavedAs(MainForm main, string file, int width, int height)
+        {
+            System.Collections.IList items = (System.Collections.IList)Get(((System.Collections.IList)Get(main, "ImageAlbumCollection"))[0], "ImageListCollection");
+            object item = items[items.Count - 1];
+            Assert.Equal(new object[] { width, height, new FileInfo(file).Length }, new[] { Get(item, "ImageWidth"), Get(item, "ImageHeight"), Get(item, "ImageSize") });
+        }
+
+        [Fact]
+        public void RotateFlipAndColourButtonsThenSaveReplacesTheAlbumFile()
+        {
+            Run(new (string, Action<ImageProcessingForm>)[]
+            {
+                (null, e => { Click(e, "btnRotate90"); Assert.Equal(new Size(40, 80), Image(e).Size); Near(Red, Image(e), 30, 10); Near(Blue, Image(e), 20, 70); }),
+                (null, e => { Click(e, "btnRotate270"); Near(Red, Image(e), 10, 8); Click(e, "btnRotate180"); Near(Red, Image(e), 70, 32); Near(Blue, Image(e), 10, 8); }),
+                (null, e => { Click(e, "btnFlipX"); Near(Red, Image(e), 10, 32); Click(e, "btnFlipY"); Near(Red, Image(e), 10, 8); Near(Green, Image(e), 10, 32); }),
+                // within the crop area only: the left half inverted, the right half kept
+                (null, e => { Crop(e, 0, 0, 40, 40); ((CheckBox)Get(e, "chkWithinCropAreaOnly")).Checked = true; Click(e, "btnInvert"); }),
+                (null, e => { Near(Color.FromArgb(55, 255, 255), Image(e), 10, 8); Near(Blue, Image(e), 70, 20); Click(e, "btnRemoveCropArea"); Click(e, "btnInvert"); Near(Red, Image(e), 10, 8); Near(Color.FromArgb(255, 255, 55), Image(e), 70, 20); }),
+                (null, e => { Click(e, "btnGrayscale"); Near(Color.FromArgb(60, 60, 60), Image(e), 10, 8); Click(e, "btnSepiaTone"); Color sepia = Image(e).GetPixel(10, 8); Assert.True(sepia.R > sepia.G && sepia.G > sepia.B, sepia.ToString()); }),
+                (null, e => Click(e, "btnSaveEditing")),
+            }, (main, file) =>
+            {
+                Assert.Contains(Path.Combine(Application.StartupPath, "Default"), file);
+                using (Bitmap saved = new Bitmap(new MemoryStream(File.ReadAllBytes(file))))
+                {
+                    Near(Color.FromArgb(81, 72, 56), saved, 10, 8);
+                }
+                SavedAs(main, file, 80, 40);
+                File.Delete(file);
+            });
+        }
+
+        [Fact]
+        public void DialogsPreviewApplyOrCancelAndAbortLeavesTheAlbumFile()
+        {
+            Run(new (string, Action<ImageProcessingForm>)[]
+            {
+                (null, e => Click(e, "btnBrightness")),
+                ("SetBrightnessDialog", e => { object d = Get(e, "SetBrightnessDialog"); ((TrackBar)Get(d, "BrightnessTrackBar")).Value = 50; Call(d, "BrightnessTrackBar_MouseUp"); Click(d, "btnApply"); }),
+                (null, e => { Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnContrast"); }),
+                ("SetContrastDialog", e => Click(Get(e, "SetContrastDialog"), "btnApply")),
+                (null, e => { Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnGamma"); }),
+                ("SetGammaDialog", e => Click(Get(e, "SetGammaDialog"), "btnApply")),
+                (null, e => { Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnColorFilter"); }),
+                ("ColorFilterDialog", e => { object d = Get(e, "ColorFilterDialog"); Click(d, "btnRedFilter"); Assert.True(Image(e).GetPixel(70, 20).B < 40); Click(d, "btnCancel"); }),
+                (null, e => { Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnInsertText"); }),
+                ("InsertTextDialog", e => Click(Get(e, "InsertTextDialog"), "btnApply")),
+                (null, e => { Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnInsertText"); }),
+                ("InsertTextDialog", e =>
+                {
+                    object d = Get(e, "InsertTextDialog");
+                    ((TextBox)Get(d, "tbxInsertPositionX")).Text = "0";
+                    ((TextBox)Get(d, "tbxInsertPositionY")).Text = "0";
+                    ((TextBox)Get(d, "tbxTextString")).Text = "WWWW";
+                    ((ComboBox)Get(d, "comboFontColor1")).SelectedItem = "White";
+                    ((CheckBox)Get(d, "chkFontStyleBold")).Checked = true;
+                    Click(d, "btnPreviewText");
+                    Click(d, "btnApply");
+                }),
+                (null, e =>
+                {
+                    Assert.Contains(Enumerable.Range(0, 40 * 20).Select(i => Image(e).GetPixel(i % 40, i / 40)), p => p.R > 220 && p.G > 220 && p.B > 220);
+                    Near(Color.FromArgb(50, 50, 250), Image(e), 70, 30);
+                    Click(e, "btnAbortEditing");
+                }),
+            }, (main, file) =>
+            {
+                Assert.StartsWith(Path.GetTempPath().TrimEnd(Path.DirectorySeparatorChar), file);
+                using (Bitmap kept = new Bitmap(new MemoryStream(File.ReadAllBytes(file))))
+                {
+                    Near(Blue, kept, 70, 20);
+                }
+            });
+        }
+
+        [Fact]
+        public void CropCutResizeUndoAndRedo()
+        {
+            Run(new (string, Action<ImageProcessingForm>)[]
+            {
+                // Redo reaches the newest image of a full stack (100 images)
+                (null, e =>
+                {
+                    for (int i = 0; i < 100; i++) Click(e, "btnFlipX");
+                    Click(e, "btnUndo");
+                    Near(Blue, Image(e), 10, 8);
+                    Click(e, "btnRedo");
+                    Near(Red, Image(e), 10, 8);
+                }),
+                (null, e => { Crop(e, 40, 0, 40, 40); Click(e, "btnCutCropAsNewImage"); Assert.Equal(new Size(40, 40), Image(e).Size); Near(Blue, Image(e), 5, 5); }),
+                (null, e => { Click(e, "btnUndo"); Assert.Equal(new Size(80, 40), Image(e).Size); Click(e, "btnRedo"); Assert.Equal(new Size(40, 40), Image(e).Size); Click(e, "btnUndo"); }),
+                (null, e => Click(e, "btnResizeImage")),
+                ("ImageResizeDialog", e => { object d = Get(e, "ImageResizeDialog"); ((TextBox)Get(d, "tbxNewImageWidth")).Text = "40"; Call(d, "tbxNewImageWidth_Leave"); Click(d, "btnApply"); }),
+                (null, e => { Assert.Equal(new Size(40, 20), Image(e).Size); Near(Red, Image(e), 5, 5); Click(e, "btnResizeImage"); }),
+                ("ImageResizeDialog", e =>
+                {
+                    object d = Get(e, "ImageResizeDialog");
+                    ((CheckBox)Get(d, "chkFixedOriginalRatio")).Checked = false;
+                    ((TextBox)Get(d, "tbxNewImageWidth")).Text = "20";
+                    Call(d, "tbxNewImageWidth_Leave");
+                    ((TextBox)Get(d, "tbxNewImageHeight")).Text = "30";
+                    Click(d, "btnApply");
+                }),
+                (null, e => { Assert.Equal(new Size(20, 30), Image(e).Size); Click(e, "btnSaveEditing"); }),
+            }, (main, file) =>
+            {
+                SavedAs(main, file, 20, 30);
+                File.Delete(file);
+            });
+        }
+    }
+}
