@@ -1,5 +1,5 @@
-// Issue 9 jobs 1-4 and 6: the image editor opened by MainForm's btnImageProcessing_Click on an album image made for
-// the run (80x40 JPEG: top left red, bottom left green, right half blue), driven through its buttons and dialogs,
+// Issue 9 jobs 1-4 and 6 (zoom needs an image larger than the preview, left out): the image editor opened by MainForm's btnImageProcessing_Click on an album image made for
+// the run (a JPEG, 80x40 unless a test needs it wider than the preview: top left red, bottom left green, right half blue), driven through its buttons and dialogs,
 // then Save or Abort; the pixels of the editor's result and of the saved album file are checked.
 using System;
 using System.Collections.Generic;
@@ -49,6 +49,11 @@ namespace SetupTool.Tests
                 "pixel (" + x + "," + y + ") is " + actual + ", expected about " + expected);
         }
 
+        private static Rectangle CropArea(ImageProcessingForm editor)
+        {
+            return (Rectangle)typeof(ImageProcessingForm).GetMethod("GetCropRectangle", Any).Invoke(editor, null);
+        }
+
         private static void Crop(ImageProcessingForm editor, int x, int y, int width, int height)
         {
             ((TextBox)Get(editor, "tbxCropStartX")).Text = x.ToString();
@@ -61,7 +66,7 @@ namespace SetupTool.Tests
         // Makes MainForm as Program does, adds the run's image to the first album and runs btnImageProcessing_Click on
         // it. A timer answers message boxes and runs each step once its form (the editor, or the editor's dialog named)
         // is shown and the step before has settled; a failing step closes every dialog. Then after(main, album file).
-        private static void Run((string form, Action<ImageProcessingForm> act)[] steps, Action<MainForm, string> after)
+        private static void Run((string form, Action<ImageProcessingForm> act)[] steps, Action<MainForm, string> after, int width = 80, int height = 40)
         {
             Exception error = null;
             Thread thread = new Thread(() =>
@@ -116,13 +121,13 @@ namespace SetupTool.Tests
                     timer.Start();
                     main.Show();
                     Application.DoEvents();
-                    using (Bitmap picture = new Bitmap(80, 40))
+                    using (Bitmap picture = new Bitmap(width, height))
                     {
                         using (Graphics graphics = Graphics.FromImage(picture))
                         {
                             graphics.Clear(Blue);
-                            graphics.FillRectangle(new SolidBrush(Red), 0, 0, 40, 20);
-                            graphics.FillRectangle(new SolidBrush(Green), 0, 20, 40, 20);
+                            graphics.FillRectangle(new SolidBrush(Red), 0, 0, width / 2, height / 2);
+                            graphics.FillRectangle(new SolidBrush(Green), 0, height / 2, width / 2, height / 2);
                         }
                         picture.Save(path, ImageFormat.Jpeg);
                     }
@@ -246,27 +251,49 @@ namespace SetupTool.Tests
         {
             Run(new (string, Action<ImageProcessingForm>)[]
             {
+                // crop by the mouse over the preview (in the red quarter), moved right and back, then cut
+                (null, e =>
+                {
+                    PictureBox box = (PictureBox)Get(e, "ProcessingPreviewBox");
+                    foreach (var (handler, fx, fy) in new[] { ("ProcessingPreviewBox_MouseDown", 0.05, 0.1), ("ProcessingPreviewBox_MouseMove", 0.3, 0.3), ("ProcessingPreviewBox_MouseUp", 0.4, 0.4) })
+                    {
+                        MouseEventArgs at = new MouseEventArgs(MouseButtons.Left, 1, (int)((box.Width - box.Image.Width) / 2 + box.Image.Width * fx), (int)((box.Height - box.Image.Height) / 2 + box.Image.Height * fy), 0);
+                        typeof(ImageProcessingForm).GetMethod(handler, Any).Invoke(e, new object[] { box, at });
+                    }
+                    Rectangle crop = CropArea(e);
+                    Assert.True(crop.X > 20 && crop.Y > 10 && crop.Right > 250 && crop.Right < 300 && crop.Bottom > 120 && crop.Bottom < 170, crop.ToString());
+                    ((TextBox)Get(e, "tbxCropMoveStep")).Text = "5";
+                    Click(e, "btnCropMoveRight");
+                    Assert.Equal(crop.X + 5, CropArea(e).X);
+                    Click(e, "btnCropMoveLeft");
+                    Click(e, "btnCutCropAsNewImage");
+                    Assert.Equal(crop.Size, Image(e).Size);
+                    Near(Red, Image(e), crop.Width / 2, crop.Height / 2);
+                    Click(e, "btnUndo");
+                    Assert.Equal(new Size(720, 360), Image(e).Size);
+                }),
+                (null, e => { Crop(e, 360, 0, 360, 360); Click(e, "btnCutCropAsNewImage"); Assert.Equal(new Size(360, 360), Image(e).Size); Near(Blue, Image(e), 5, 5); }),
+                (null, e => { Click(e, "btnUndo"); Assert.Equal(new Size(720, 360), Image(e).Size); Click(e, "btnRedo"); Assert.Equal(new Size(360, 360), Image(e).Size); Click(e, "btnUndo"); }),
                 // Redo reaches the newest image of a full stack (100 images)
                 (null, e =>
                 {
-                    for (int i = 0; i < 100; i++) Click(e, "btnFlipX");
+                    Crop(e, 20, 160, 40, 40);
+                    Click(e, "btnCutCropAsNewImage");
+                    for (int i = 0; i < 99; i++) Click(e, "btnFlipY");
                     Click(e, "btnUndo");
-                    Near(Blue, Image(e), 10, 8);
+                    Near(Red, Image(e), 20, 5);
                     Click(e, "btnRedo");
-                    Near(Red, Image(e), 10, 8);
+                    Near(Green, Image(e), 20, 5);
                 }),
-                (null, e => { Crop(e, 40, 0, 40, 40); Click(e, "btnCutCropAsNewImage"); Assert.Equal(new Size(40, 40), Image(e).Size); Near(Blue, Image(e), 5, 5); }),
-                (null, e => { Click(e, "btnUndo"); Assert.Equal(new Size(80, 40), Image(e).Size); Click(e, "btnRedo"); Assert.Equal(new Size(40, 40), Image(e).Size); Click(e, "btnUndo"); }),
                 (null, e => Click(e, "btnResizeImage")),
-                ("ImageResizeDialog", e => { object d = Get(e, "ImageResizeDialog"); ((TextBox)Get(d, "tbxNewImageWidth")).Text = "40"; Call(d, "tbxNewImageWidth_Leave"); Click(d, "btnApply"); }),
-                (null, e => { Assert.Equal(new Size(40, 20), Image(e).Size); Near(Red, Image(e), 5, 5); Click(e, "btnResizeImage"); }),
+                ("ImageResizeDialog", e => { object d = Get(e, "ImageResizeDialog"); ((TextBox)Get(d, "tbxNewImageWidth")).Text = "20"; Call(d, "tbxNewImageWidth_Leave"); Click(d, "btnApply"); }),
+                (null, e => { Assert.Equal(new Size(20, 20), Image(e).Size); Near(Green, Image(e), 10, 2); Click(e, "btnResizeImage"); }),
                 ("ImageResizeDialog", e =>
                 {
                     object d = Get(e, "ImageResizeDialog");
                     ((CheckBox)Get(d, "chkFixedOriginalRatio")).Checked = false;
-                    ((TextBox)Get(d, "tbxNewImageWidth")).Text = "20";
-                    Call(d, "tbxNewImageWidth_Leave");
                     ((TextBox)Get(d, "tbxNewImageHeight")).Text = "30";
+                    Call(d, "tbxNewImageHeight_Leave");
                     Click(d, "btnApply");
                 }),
                 (null, e => { Assert.Equal(new Size(20, 30), Image(e).Size); Click(e, "btnSaveEditing"); }),
@@ -274,7 +301,7 @@ namespace SetupTool.Tests
             {
                 SavedAs(main, file, 20, 30);
                 File.Delete(file);
-            });
+            }, 720, 360);
         }
     }
 }
