@@ -1,4 +1,4 @@
-// Issue 9 jobs 1-4 and 6 (zoom needs an image larger than the preview, left out): the image editor opened by MainForm's btnImageProcessing_Click on an album image made for
+// Issue 9 jobs 1-4 and 6: the image editor opened by MainForm's btnImageProcessing_Click on an album image made for
 // the run (a JPEG, 80x40 unless a test needs it wider than the preview: top left red, bottom left green, right half blue), driven through its buttons and dialogs,
 // then Save or Abort; the pixels of the editor's result and of the saved album file are checked.
 using System;
@@ -271,6 +271,17 @@ namespace SetupTool.Tests
                     Near(Red, Image(e), crop.Width / 2, crop.Height / 2);
                     Click(e, "btnUndo");
                     Assert.Equal(new Size(720, 360), Image(e).Size);
+                }),
+                // zoom: the preview shows the middle of the image at full size (red left, blue right of it), then the whole again
+                (null, e =>
+                {
+                    PictureBox box = (PictureBox)Get(e, "ProcessingPreviewBox");
+                    Click(e, "btnImageZoomOut");
+                    Assert.Equal(box.Size, box.Image.Size);
+                    Near(Red, (Bitmap)box.Image, box.Width / 2 - 100, box.Height / 2 - 100);
+                    Near(Blue, (Bitmap)box.Image, box.Width / 2 + 100, box.Height / 2 - 100);
+                    Click(e, "btnImageZoomIn");
+                    Assert.Equal(new Size(box.Width, box.Width / 2), box.Image.Size);
                 }),
                 (null, e => { Crop(e, 360, 0, 360, 360); Click(e, "btnCutCropAsNewImage"); Assert.Equal(new Size(360, 360), Image(e).Size); Near(Blue, Image(e), 5, 5); }),
                 (null, e => { Click(e, "btnUndo"); Assert.Equal(new Size(720, 360), Image(e).Size); Click(e, "btnRedo"); Assert.Equal(new Size(360, 360), Image(e).Size); Click(e, "btnUndo"); }),
