@@ -234,6 +234,32 @@ namespace SetupTool.Tests
                 {
                     Assert.Contains(Enumerable.Range(0, 40 * 20).Select(i => Image(e).GetPixel(i % 40, i / 40)), p => p.R > 220 && p.G > 220 && p.B > 220);
                     Near(Color.FromArgb(50, 50, 250), Image(e), 70, 30);
+                    Click(e, "btnInsertText");
+                }),
+                // a second text on the blue half: gradient yellow to lime, turned 90 degrees, half opaque
+                ("InsertTextDialog", e =>
+                {
+                    object d = Get(e, "InsertTextDialog");
+                    ((TextBox)Get(d, "tbxInsertPositionX")).Text = "44";
+                    ((TextBox)Get(d, "tbxInsertPositionY")).Text = "0";
+                    ((TextBox)Get(d, "tbxTextString")).Text = "WWWW";
+                    ((ComboBox)Get(d, "comboFontColor1")).SelectedItem = "Yellow";
+                    ((CheckBox)Get(d, "chkColorGradient")).Checked = true;
+                    ((ComboBox)Get(d, "comboFontColor2")).SelectedItem = "Lime";
+                    ((ComboBox)Get(d, "comboGradientStyle")).SelectedItem = "Horizontal";
+                    ((ComboBox)Get(d, "comboOutputAngle")).SelectedItem = "90";
+                    ((NumericUpDown)Get(d, "numericColorOpacity")).Value = 128;
+                    Click(d, "btnPreviewText");
+                    Click(d, "btnApply");
+                }),
+                (null, e =>
+                {
+                    List<(int x, int y, Color c)> text = Enumerable.Range(0, 40 * 40).Select(i => (x: 40 + i % 40, y: i / 40, c: Image(e).GetPixel(40 + i % 40, i / 40)))
+                        .Where(p => Math.Abs(p.c.R - 50) > 60 || Math.Abs(p.c.G - 50) > 60 || Math.Abs(p.c.B - 250) > 60).ToList();
+                    Assert.Contains(text, p => p.y > 25);
+                    Assert.All(text, p => Assert.True(p.x < 66 && p.c.B > 60, p.ToString()));
+                    Assert.Contains(text, p => p.c.R > 110);
+                    Assert.Contains(text, p => p.c.R < 70 && p.c.G > 100);
                     Click(e, "btnAbortEditing");
                 }),
             }, (main, file) =>
