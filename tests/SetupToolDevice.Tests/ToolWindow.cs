@@ -188,6 +188,8 @@ namespace SetupToolDevice.Tests
         public void Dispose()
         {
             answerer.Stop();
+            object port = Get<object>("ConnectedComPort");
+            port.GetType().GetMethod("Close").Invoke(port, null);
             if (!Form.IsDisposed) Form.Dispose();
         }
     }
