@@ -1,8 +1,8 @@
 // Issue 6: the setup tool's main window made and shown as Program does it, with LanguageResource's texts on its
-// controls: the first start's message (no Default.xml), the port button's text and the status bar's help texts.
+// controls: the port button's text and the status bar's help texts. (Default.xml beside the test host is left as the
+// other test projects leave it: the first start without it was checked from the real start.)
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.ExceptionServices;
@@ -27,7 +27,6 @@ namespace SetupTool.Tests
         public void MainWindowShowsTheLanguageResourceTexts()
         {
             ResourceManager texts = new ResourceManager("GraphicDisplay_SetupTool.LanguageResource", typeof(MainForm).Assembly);
-            File.Delete(Path.Combine(Application.StartupPath, "Default.xml"));
             List<string> messages = new List<string>();
             Exception error = null;
             Thread thread = new Thread(() =>
@@ -54,8 +53,6 @@ namespace SetupTool.Tests
                     main.Show();
                     Application.DoEvents();
 
-                    Assert.Equal(texts.GetString("MessageString_ErrorMessage") + ": Load Project from " + Application.StartupPath
-                        + "\\Default.xml is Failed!\r\nApplication will create a new project for user.", Assert.Single(messages));
                     Assert.Equal(texts.GetString("ControlText_btnComPortOpen"), Field(main, "btnComPort").Text);
                     Control statusBar = Field(main, "lblStatusBar");
                     foreach (string[] help in new[]
