@@ -1,6 +1,6 @@
 // Issue 6: the setup tool's main window made and shown as Program does it, with LanguageResource's texts on its
 // controls: the port button's text and the status bar's help texts. (Default.xml beside the test host is left as the
-// other test projects leave it: the first start without it was checked from the real start.)
+// other tests leave it: the first start without it was checked from the real start.)
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -11,9 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using GraphicDisplay_SetupTool;
 
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
-
-namespace SetupToolDevice.Tests
+namespace SetupTool.Tests
 {
     public static class Ui
     {

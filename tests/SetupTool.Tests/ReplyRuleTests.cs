@@ -9,7 +9,7 @@ using System.Text;
 using GraphicDisplay_SetupTool;
 using Xunit;
 
-namespace SetupToolDevice.Tests
+namespace SetupTool.Tests
 {
     public class ReplyRuleTests
     {

@@ -7,7 +7,7 @@ using System.Resources;
 using System.Windows.Forms;
 using Xunit;
 
-namespace SetupToolDevice.Tests
+namespace SetupTool.Tests
 {
     public class SettingsTests
     {

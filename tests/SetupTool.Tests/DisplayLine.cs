@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 
-namespace SetupToolDevice.Tests
+namespace SetupTool.Tests
 {
     public sealed class DisplayLine : IDisposable
     {

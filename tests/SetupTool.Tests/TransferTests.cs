@@ -10,7 +10,7 @@ using GraphicDisplay_SetupTool;
 using System.Windows.Forms;
 using Xunit;
 
-namespace SetupToolDevice.Tests
+namespace SetupTool.Tests
 {
     public class TransferTests : IDisposable
     {
