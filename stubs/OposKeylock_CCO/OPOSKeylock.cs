@@ -13,26 +13,31 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
 using System.Xml.Linq;
+using ComConnectionPoint;
 
 namespace OposKeylock_CCO
 {
 	[Guid("ccb90092-b81e-11d2-ab74-0040054c3719")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class OPOSKeylock : IOPOSKeylock, IConnectionPointContainer, IConnectionPoint
+	public class OPOSKeylock : IOPOSKeylock, IConnectionPointContainer
 	{
 		public const int OPOS_SUCCESS = 0, OPOS_E_CLOSED = 101, OPOS_E_NOTCLAIMED = 103, OPOS_E_DISABLED = 105,
 			OPOS_E_ILLEGAL = 106, OPOS_E_NOEXIST = 109, OPOS_E_TIMEOUT = 112;
 		const int OPOS_S_CLOSED = 1, OPOS_S_IDLE = 2, OPOS_FOREVER = -1, OPOS_PR_NONE = 0, OPOS_PS_UNKNOWN = 2000;
 		const int LOCK_KP_ANY = 0, LOCK_KP_LOCK = 1, LOCK_KT_STANDARD = 1;
-		const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200), CONNECT_E_CANNOTCONNECT = unchecked((int)0x80040202);
 
 		readonly object gate = new object();
-		readonly Dictionary<int, _IOPOSKeylockEvents> sinks = new Dictionary<int, _IOPOSKeylockEvents>();
+		readonly ConnectionPoint<_IOPOSKeylockEvents> eventPoint;
 		readonly Queue<Action> frozenEvents = new Queue<Action>();
 		readonly Dictionary<string, int> statistics = new Dictionary<string, int> { { "CommunicationErrorCount", 0 }, { "KeyPositionChangeCount", 0 } };
-		int nextCookie, resultCode, openResult, binaryConversion, powerNotify, keyPosition = LOCK_KP_LOCK, keyChanges;
+		int resultCode, openResult, binaryConversion, powerNotify, keyPosition = LOCK_KP_LOCK, keyChanges;
 		bool open, claimed, enabled, freezeEvents;
 		string deviceName = "", checkHealthText = "";
+
+		public OPOSKeylock()
+		{
+			eventPoint = new ConnectionPoint<_IOPOSKeylockEvents>(this);
+		}
 
 		/// <summary>
 		/// The user's hand on the key: turns it to a position from 1 to PositionCount. While the
@@ -295,7 +300,7 @@ namespace OposKeylock_CCO
 				Hold(() => SODirectIO(eventNumber, ref data, ref text));
 				return;
 			}
-			foreach (_IOPOSKeylockEvents sink in Sinks())
+			foreach (_IOPOSKeylockEvents sink in eventPoint.Sinks())
 				sink.DirectIOEvent(eventNumber, ref pData, ref pString);
 		}
 
@@ -306,7 +311,7 @@ namespace OposKeylock_CCO
 				Hold(() => SOStatusUpdate(data));
 				return;
 			}
-			foreach (_IOPOSKeylockEvents sink in Sinks())
+			foreach (_IOPOSKeylockEvents sink in eventPoint.Sinks())
 				sink.StatusUpdateEvent(data);
 		}
 
@@ -315,39 +320,10 @@ namespace OposKeylock_CCO
 		public void SOOutputCompleteDummy(int outputID) { }
 		public int SOProcessID() { return System.Diagnostics.Process.GetCurrentProcess().Id; }
 
-		// The connection point for _IOPOSKeylockEvents, through which the ActiveX host advises its sink.
-		public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
-		{
-			if (riid != typeof(_IOPOSKeylockEvents).GUID)
-				throw new COMException("No connection point for " + riid, CONNECT_E_NOCONNECTION);
-			ppCP = this;
-		}
-
+		// IConnectionPointContainer: its one connection point, for _IOPOSKeylockEvents, through which the
+		// ActiveX host advises its sink.
+		public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP) { ppCP = eventPoint.Find(riid); }
 		public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) { throw new NotSupportedException(); }
-		public void GetConnectionInterface(out Guid pIID) { pIID = typeof(_IOPOSKeylockEvents).GUID; }
-		public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) { ppCPC = this; }
-		public void EnumConnections(out IEnumConnections ppEnum) { throw new NotSupportedException(); }
-
-		public void Advise(object pUnkSink, out int pdwCookie)
-		{
-			_IOPOSKeylockEvents sink = pUnkSink as _IOPOSKeylockEvents;
-			if (sink == null)
-				throw new COMException("The sink does not implement _IOPOSKeylockEvents", CONNECT_E_CANNOTCONNECT);
-			lock (sinks)
-			{
-				pdwCookie = ++nextCookie;
-				sinks.Add(pdwCookie, sink);
-			}
-		}
-
-		public void Unadvise(int dwCookie)
-		{
-			lock (sinks)
-			{
-				if (!sinks.Remove(dwCookie))
-					throw new COMException("No connection " + dwCookie, CONNECT_E_NOCONNECTION);
-			}
-		}
 
 		int Check(bool mustBeClaimed, bool mustBeEnabled)
 		{
@@ -370,12 +346,6 @@ namespace OposKeylock_CCO
 		{
 			string[] names = (buffer ?? "").Split(',').Select(n => n.Trim()).Where(n => n.Length > 0).ToArray();
 			return names.Length == 0 || names.Contains("U_") || names.Contains("M_") ? statistics.Keys.ToArray() : names;
-		}
-
-		_IOPOSKeylockEvents[] Sinks()
-		{
-			lock (sinks)
-				return sinks.Values.ToArray();
 		}
 
 		void Hold(Action raise)

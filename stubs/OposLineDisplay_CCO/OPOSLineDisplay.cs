@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Text;
+using ComConnectionPoint;
 
 namespace OposLineDisplay_CCO
 {
@@ -39,7 +40,7 @@ namespace OposLineDisplay_CCO
 		string deviceName = "", checkHealthText = "";
 		int brightness = 100, cursorRow, cursorColumn, characterSet = DISP_CS_ASCII, vsMode, counter;
 		readonly List<Action<_IOPOSLineDisplayEvents>> frozenEvents = new List<Action<_IOPOSLineDisplayEvents>>();
-		readonly EventPoint eventPoint;
+		readonly ConnectionPoint<_IOPOSLineDisplayEvents> eventPoint;
 
 		// Statistics: counters kept by the device and its equipment data, by UnifiedPOS name.
 		int onlineTransitions;
@@ -49,7 +50,7 @@ namespace OposLineDisplay_CCO
 
 		public OPOSLineDisplay()
 		{
-			eventPoint = new EventPoint(this);
+			eventPoint = new ConnectionPoint<_IOPOSLineDisplayEvents>(this);
 			for (int r = 0; r < rows; r++)
 				screen[r] = new string(' ', columns).ToCharArray();
 		}
@@ -215,7 +216,8 @@ namespace OposLineDisplay_CCO
 					var held = frozenEvents.ToArray();
 					frozenEvents.Clear();
 					foreach (var raise in held)
-						eventPoint.Raise(raise);
+						foreach (var sink in eventPoint.Sinks())
+							raise(sink);
 				}
 			}
 		}
@@ -527,10 +529,11 @@ namespace OposLineDisplay_CCO
 			if (freezeEvents)
 				frozenEvents.Add(raise);
 			else
-				eventPoint.Raise(raise);
+				foreach (var sink in eventPoint.Sinks())
+					raise(sink);
 		}
 
-		// --- COM connection point contract ---
+		// --- COM connection point contract: its one connection point, for _IOPOSLineDisplayEvents ---
 
 		public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
 		{
@@ -539,57 +542,7 @@ namespace OposLineDisplay_CCO
 
 		public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
 		{
-			ppCP = riid == typeof(_IOPOSLineDisplayEvents).GUID ? eventPoint : null;
-			if (ppCP == null)
-				throw new COMException("No connection point for this interface", unchecked((int)0x80040200));
-		}
-
-		class EventPoint : IConnectionPoint
-		{
-			readonly OPOSLineDisplay owner;
-			readonly Dictionary<int, _IOPOSLineDisplayEvents> sinks = new Dictionary<int, _IOPOSLineDisplayEvents>();
-			int nextCookie = 1;
-
-			public EventPoint(OPOSLineDisplay owner)
-			{
-				this.owner = owner;
-			}
-
-			public void Raise(Action<_IOPOSLineDisplayEvents> raise)
-			{
-				foreach (var sink in new List<_IOPOSLineDisplayEvents>(sinks.Values))
-					raise(sink);
-			}
-
-			public void GetConnectionInterface(out Guid pIID)
-			{
-				pIID = typeof(_IOPOSLineDisplayEvents).GUID;
-			}
-
-			public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC)
-			{
-				ppCPC = owner;
-			}
-
-			public void Advise(object pUnkSink, out int pdwCookie)
-			{
-				var sink = pUnkSink as _IOPOSLineDisplayEvents;
-				if (sink == null)
-					throw new InvalidCastException("The sink does not implement _IOPOSLineDisplayEvents.");
-				pdwCookie = nextCookie++;
-				sinks.Add(pdwCookie, sink);
-			}
-
-			public void Unadvise(int dwCookie)
-			{
-				if (!sinks.Remove(dwCookie))
-					throw new ArgumentException("Unknown connection cookie.");
-			}
-
-			public void EnumConnections(out IEnumConnections ppEnum)
-			{
-				throw new NotImplementedException();
-			}
+			ppCP = eventPoint.Find(riid);
 		}
 	}
 }

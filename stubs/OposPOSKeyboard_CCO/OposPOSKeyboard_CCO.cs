@@ -13,6 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
+using ComConnectionPoint;
 
 namespace OposPOSKeyboard_CCO
 {
@@ -41,18 +42,14 @@ namespace OposPOSKeyboard_CCO
 	/// </summary>
 	[Guid("ccb90142-b81e-11d2-ab74-0040054c3719")]
 	[ClassInterface(ClassInterfaceType.None)]
-	public class OPOSPOSKeyboard : IOPOSPOSKeyboard, IConnectionPointContainer, IConnectionPoint
+	public class OPOSPOSKeyboard : IOPOSPOSKeyboard, IConnectionPointContainer
 	{
 		public const int OPOS_E_FAILURE = 111;
 		public const int OPOS_EL_INPUT = 2;
 		public const int OPOS_ER_RETRY = 11;
 		public const int OPOS_ER_CLEAR = 12;
 
-		const int CONNECT_E_NOCONNECTION = unchecked((int)0x80040200);
-		const int CONNECT_E_CANNOTCONNECT = unchecked((int)0x80040202);
-
-		readonly Dictionary<int, _IOPOSPOSKeyboardEvents> sinks = new Dictionary<int, _IOPOSPOSKeyboardEvents>();
-		int nextCookie = 1;
+		readonly ConnectionPoint<_IOPOSPOSKeyboardEvents> eventPoint;
 
 		/// <summary>Key name to the code the device reports for it: digits, letters, Enter and Esc.</summary>
 		public readonly Dictionary<string, int> Keys = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
@@ -66,6 +63,7 @@ namespace OposPOSKeyboard_CCO
 
 		public OPOSPOSKeyboard()
 		{
+			eventPoint = new ConnectionPoint<_IOPOSPOSKeyboardEvents>(this);
 			for (char c = '0'; c <= '9'; c++)
 				Keys[c.ToString()] = c;
 			for (char c = 'A'; c <= 'Z'; c++)
@@ -84,7 +82,7 @@ namespace OposPOSKeyboard_CCO
 			while (!Keys.TryGetValue(key, out code))
 			{
 				int response = OPOS_ER_CLEAR;
-				foreach (_IOPOSPOSKeyboardEvents sink in Sinks())
+				foreach (_IOPOSPOSKeyboardEvents sink in eventPoint.Sinks())
 					sink.ErrorEvent(OPOS_E_FAILURE, 0, OPOS_EL_INPUT, ref response);
 				LastErrorResponse = response;
 				if (response != OPOS_ER_RETRY)
@@ -96,72 +94,34 @@ namespace OposPOSKeyboard_CCO
 			}
 			LastKeyCode = code;
 			Console.WriteLine("[keyboard stand-in] key '{0}' pressed: code {1}", key, code);
-			foreach (_IOPOSPOSKeyboardEvents sink in Sinks())
+			foreach (_IOPOSPOSKeyboardEvents sink in eventPoint.Sinks())
 				sink.DataEvent(code);
 		}
 
 		public void RaiseStatusUpdate(int data)
 		{
 			Console.WriteLine("[keyboard stand-in] status update {0}", data);
-			foreach (_IOPOSPOSKeyboardEvents sink in Sinks())
+			foreach (_IOPOSPOSKeyboardEvents sink in eventPoint.Sinks())
 				sink.StatusUpdateEvent(data);
 		}
 
 		/// <summary>Raises DirectIOEvent and keeps the values the handlers wrote back.</summary>
 		public void RaiseDirectIO(int eventNumber, int data, string text)
 		{
-			foreach (_IOPOSPOSKeyboardEvents sink in Sinks())
+			foreach (_IOPOSPOSKeyboardEvents sink in eventPoint.Sinks())
 				sink.DirectIOEvent(eventNumber, ref data, ref text);
 			DirectIOData = data;
 			DirectIOString = text;
 			Console.WriteLine("[keyboard stand-in] DirectIO event {0}: handlers wrote back data {1}, string \"{2}\"", eventNumber, data, text);
 		}
 
-		List<_IOPOSPOSKeyboardEvents> Sinks()
-		{
-			return new List<_IOPOSPOSKeyboardEvents>(sinks.Values);
-		}
-
-		// IConnectionPointContainer: this object is its own single connection point.
+		// IConnectionPointContainer: its one connection point, for _IOPOSPOSKeyboardEvents.
 		public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
 		{
-			if (riid != typeof(_IOPOSPOSKeyboardEvents).GUID)
-				throw new COMException("No connection point for " + riid, CONNECT_E_NOCONNECTION);
-			ppCP = this;
+			ppCP = eventPoint.Find(riid);
 		}
 
 		public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum)
-		{
-			throw new NotImplementedException();
-		}
-
-		// IConnectionPoint
-		public void GetConnectionInterface(out Guid pIID)
-		{
-			pIID = typeof(_IOPOSPOSKeyboardEvents).GUID;
-		}
-
-		public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC)
-		{
-			ppCPC = this;
-		}
-
-		public void Advise(object pUnkSink, out int pdwCookie)
-		{
-			_IOPOSPOSKeyboardEvents sink = pUnkSink as _IOPOSPOSKeyboardEvents;
-			if (sink == null)
-				throw new COMException("The sink does not implement _IOPOSPOSKeyboardEvents", CONNECT_E_CANNOTCONNECT);
-			pdwCookie = nextCookie++;
-			sinks.Add(pdwCookie, sink);
-		}
-
-		public void Unadvise(int dwCookie)
-		{
-			if (!sinks.Remove(dwCookie))
-				throw new COMException("No connection for cookie " + dwCookie, CONNECT_E_NOCONNECTION);
-		}
-
-		public void EnumConnections(out IEnumConnections ppEnum)
 		{
 			throw new NotImplementedException();
 		}
