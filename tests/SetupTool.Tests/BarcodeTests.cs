@@ -4,12 +4,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using GraphicDisplay_SetupTool;
 using Xunit;
@@ -17,25 +13,8 @@ using ZXing;
 
 namespace SetupTool.Tests
 {
-    public class BarcodeTests
+    public class BarcodeTests : EditorRunner
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        private static void Click(object owner, string button)
-        {
-            ((Button)Field(owner, button)).PerformClick();
-        }
-
-        private static Bitmap Edited(ImageProcessingForm editor)
-        {
-            return (Bitmap)typeof(ImageProcessingForm).GetProperty("InternalCurrentBitmap", Any).GetValue(editor);
-        }
-
         // The caption the dialogs give their error boxes, from the tool's language resources.
         private static string ErrorCaption(ImageProcessingForm editor)
         {
@@ -67,119 +46,17 @@ namespace SetupTool.Tests
             return count;
         }
 
-        // Makes MainForm as Program does, adds a light 800x480 JPEG to the first album and runs btnImageProcessing_Click
-        // on it. A timer answers message boxes (keeping "caption: text", the first step clears those of the start) and
-        // posts each step once it is ready, so that a step that opens a dialog does not hold the timer. A step that fails,
-        // or waits over 20 s, closes every dialog. After the editor closes, saved(main) checks what was saved.
-        private static void RunEditor(List<string> messages, Func<ImageProcessingForm, (Func<bool> ready, Action act)[]> makeSteps, Action<MainForm> saved)
+        // The editor on a light 800x480 album JPEG; then the item it saved: its file read back (then deleted), and the
+        // width and height the list holds.
+        private static void Run(List<string> messages, Func<ImageProcessingForm, (Func<bool> ready, Action act)[]> makeSteps, Action<(Bitmap image, int width, int height)> saved)
         {
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            RunEditor(800, 480, graphics => graphics.Clear(Color.FromArgb(230, 240, 250)), messages, makeSteps, (main, file) =>
             {
-                MainForm main = null;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-                string path = Path.Combine(Path.GetTempPath(), "barcode-album-" + Guid.NewGuid().ToString("N") + ".jpg");
-                try
-                {
-                    main = new MainForm();
-                    main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "MainForm_FormClosed");
-                    MainForm owner = main;
-                    (Func<bool> ready, Action act)[] steps = makeSteps((ImageProcessingForm)Field(main, "ImageProcessingDialog"));
-                    int next = 0;
-                    DateTime waitingSince = DateTime.Now;
-                    Action<Exception> fail = e =>
-                    {
-                        error = error ?? e;
-                        next = steps.Length;
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != owner).ToArray())
-                        {
-                            open.DialogResult = DialogResult.Cancel;
-                        }
-                    };
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.DialogResult == DialogResult.None).ToArray())
-                        {
-                            messages.Add(open.Text + ": " + open.GetType().GetField("msgbox_text", Any).GetValue(open));
-                            open.DialogResult = DialogResult.OK;
-                        }
-                        if (next < steps.Length && steps[next].ready())
-                        {
-                            Action act = steps[next++].act;
-                            waitingSince = DateTime.Now;
-                            owner.BeginInvoke((Action)(() =>
-                            {
-                                try { act(); }
-                                catch (Exception failure) { fail(failure); }
-                            }));
-                        }
-                        else if (next < steps.Length && DateTime.Now > waitingSince.AddSeconds(20))
-                        {
-                            fail(new TimeoutException("step " + next + " never became ready; messages: " + String.Join(" | ", messages)));
-                        }
-                    };
-                    timer.Start();
-                    main.Show();
-                    Application.DoEvents();
-                    using (Bitmap picture = new Bitmap(800, 480))
-                    {
-                        using (Graphics graphics = Graphics.FromImage(picture))
-                        {
-                            graphics.Clear(Color.FromArgb(230, 240, 250));
-                        }
-                        picture.Save(path, ImageFormat.Jpeg);
-                    }
-                    ComboBox albums = (ComboBox)Field(main, "comboUserAlbums");
-                    if (albums.Items.Count == 0)
-                    {
-                        typeof(MainForm).GetMethod("RefreshGraphicSettingControls", Any).Invoke(main, null);
-                    }
-                    albums.SelectedIndex = 0;
-                    Type operation = typeof(MainForm).GetNestedType("EnumImageListOperation", Any);
-                    typeof(MainForm).GetMethod("ImageListOperation", Any).Invoke(main, new object[] { Enum.Parse(operation, "AddToLast"), -1, path });
-                    typeof(MainForm).GetMethod("btnImageProcessing_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
-                    if (error == null)
-                    {
-                        Assert.Equal(steps.Length, next);
-                        saved(main);
-                    }
-                }
-                catch (Exception e)
-                {
-                    error = error ?? (e is TargetInvocationException ? e.InnerException : e);
-                }
-                finally
-                {
-                    timer.Stop();
-                    File.Delete(path);
-                    if (main != null)
-                    {
-                        main.Dispose();
-                    }
-                }
+                object item = LastItem(main);
+                Bitmap image = new Bitmap(new MemoryStream(File.ReadAllBytes(file)));
+                File.Delete(file);
+                saved((image, (int)Get(item, "ImageWidth"), (int)Get(item, "ImageHeight")));
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(120000))
-            {
-                throw new TimeoutException("the editor did not close");
-            }
-            if (error != null)
-            {
-                ExceptionDispatchInfo.Capture(error).Throw();
-            }
-        }
-
-        // The album item the editor saved: its file read back (then deleted), and the width and height the list holds.
-        private static (Bitmap image, int width, int height) SavedItem(MainForm main)
-        {
-            System.Collections.IList albums = (System.Collections.IList)Field(main, "ImageAlbumCollection");
-            System.Collections.IList items = (System.Collections.IList)Field(albums[0], "ImageListCollection");
-            object item = items[items.Count - 1];
-            string file = Path.Combine((string)Field(item, "PathName"), (string)Field(item, "FileName")).Replace('\\', Path.DirectorySeparatorChar);
-            Bitmap image = new Bitmap(new MemoryStream(File.ReadAllBytes(file)));
-            File.Delete(file);
-            return (image, (int)Field(item, "ImageWidth"), (int)Field(item, "ImageHeight"));
         }
 
         [Fact]
@@ -221,11 +98,11 @@ namespace SetupTool.Tests
             Form dialog = null;
             Bitmap beforeRefused = null;
             string caption = null;
-            RunEditor(messages, editor =>
+            Run(messages, editor =>
             {
-                dialog = (Form)Field(editor, "Insert1DBarcodeDialog");
-                ComboBox formats = (ComboBox)Field(dialog, "comboBarcodeFormat");
-                TextBox text = (TextBox)Field(dialog, "tbxBarcodeString");
+                dialog = (Form)Get(editor, "Insert1DBarcodeDialog");
+                ComboBox formats = (ComboBox)Get(dialog, "comboBarcodeFormat");
+                TextBox text = (TextBox)Get(dialog, "tbxBarcodeString");
                 return new (Func<bool>, Action)[]
                 {
                     (() => editor.Visible, () =>
@@ -242,21 +119,21 @@ namespace SetupTool.Tests
                             formats.SelectedItem = c.format;
                             text.Text = c.text;
                             Click(dialog, "btnPreview1DBarcode");
-                            Bitmap result = Edited(editor);
+                            Bitmap result = Image(editor);
                             string read = c.read == null ? (DarkPixels(result) > 100 ? null : "no bars") : Read(result, c.reader);
                             if (read != c.read)
                             {
                                 wrong.Add(c.format + ": " + (read ?? "unread"));
                             }
                         }
-                        beforeRefused = Edited(editor);
+                        beforeRefused = Image(editor);
                         formats.SelectedItem = "EAN-13";
                         text.Text = "ABC";
                         Click(dialog, "btnPreview1DBarcode");
                     }),
                     (() => messages.Count > 0, () =>
                     {
-                        Assert.Same(beforeRefused, Edited(editor));
+                        Assert.Same(beforeRefused, Image(editor));
                         formats.SelectedItem = "EAN-13";
                         text.Text = "590123412345";
                         Click(dialog, "btnPreview1DBarcode");
@@ -264,9 +141,8 @@ namespace SetupTool.Tests
                     }),
                     (() => !dialog.Visible, () => Click(editor, "btnSaveEditing")),
                 };
-            }, main =>
+            }, saved =>
             {
-                var saved = SavedItem(main);
                 Assert.Equal((800, 480), (saved.width, saved.height));
                 Assert.Equal("5901234123457", Read(saved.image, BarcodeFormat.EAN_13));
             });
@@ -282,18 +158,18 @@ namespace SetupTool.Tests
             Form dialog = null;
             Bitmap source = null;
             string caption = null;
-            RunEditor(messages, editor =>
+            Run(messages, editor =>
             {
-                dialog = (Form)Field(editor, "Insert2DBarcodeDialog");
-                TextBox text = (TextBox)Field(dialog, "tbxBarcodeString");
-                Label info = (Label)Field(dialog, "lbl2DBarcodeInfo");
+                dialog = (Form)Get(editor, "Insert2DBarcodeDialog");
+                TextBox text = (TextBox)Get(dialog, "tbxBarcodeString");
+                Label info = (Label)Get(dialog, "lbl2DBarcodeInfo");
                 // Previews the text with the button and returns what ZXing.Net reads in the editor's image, or null.
                 Func<string, string, BarcodeFormat, string> preview = (button, value, format) =>
                 {
                     text.Text = value;
                     info.Text = String.Empty;
                     Click(dialog, button);
-                    return info.Text == String.Empty ? null : Read(Edited(editor), format);
+                    return info.Text == String.Empty ? null : Read(Image(editor), format);
                 };
                 Action<string, string, string, BarcodeFormat, string> expect = (what, button, value, format, read) =>
                 {
@@ -309,26 +185,26 @@ namespace SetupTool.Tests
                     {
                         messages.Clear();
                         caption = ErrorCaption(editor);
-                        source = Edited(editor);
+                        source = Image(editor);
                         Click(editor, "btnInsert2DBarcode");
                     }),
                     // Apply without a preview keeps the image as it was.
                     (() => dialog.Visible, () => Click(dialog, "btnApply")),
                     (() => !dialog.Visible, () =>
                     {
-                        Assert.Same(source, Edited(editor));
+                        Assert.Same(source, Image(editor));
                         Click(editor, "btnInsert2DBarcode");
                     }),
                     (() => dialog.Visible, () =>
                     {
-                        ComboBox mode = (ComboBox)Field(dialog, "comboQRCodeEncoding");
-                        ComboBox version = (ComboBox)Field(dialog, "comboQRCodeVersion");
-                        ComboBox level = (ComboBox)Field(dialog, "comboCorrectionLevel");
-                        ComboBox compaction = (ComboBox)Field(dialog, "comboPDF417Compaction");
+                        ComboBox mode = (ComboBox)Get(dialog, "comboQRCodeEncoding");
+                        ComboBox version = (ComboBox)Get(dialog, "comboQRCodeVersion");
+                        ComboBox level = (ComboBox)Get(dialog, "comboCorrectionLevel");
+                        ComboBox compaction = (ComboBox)Get(dialog, "comboPDF417Compaction");
                         mode.SelectedItem = "AlphaNumeric";
                         level.SelectedIndex = 3;
                         version.SelectedIndex = 2;
-                        ((NumericUpDown)Field(dialog, "NumericQRCodeModuleSize")).Value = 4;
+                        ((NumericUpDown)Get(dialog, "NumericQRCodeModuleSize")).Value = 4;
                         expect("QR", "btnPreviewQRCode", "HELLO 2D 123", BarcodeFormat.QR_CODE, "HELLO 2D 123");
                         // version 2 is 25 modules, with the 4 module quiet zone at 4 pixels a module
                         Assert.StartsWith("[QRCode] Barcode Size = (132,132)", info.Text);
@@ -351,9 +227,8 @@ namespace SetupTool.Tests
                     }),
                     (() => !dialog.Visible, () => Click(editor, "btnSaveEditing")),
                 };
-            }, main =>
+            }, saved =>
             {
-                var saved = SavedItem(main);
                 Assert.Equal((800, 480), (saved.width, saved.height));
                 Assert.Equal("DataMatrix 2D", Read(saved.image, BarcodeFormat.DATA_MATRIX));
             });

@@ -4,42 +4,22 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.ExceptionServices;
-using System.Threading;
 using System.Windows.Forms;
 using GraphicDisplay_SetupTool;
 using Xunit;
 
 namespace SetupTool.Tests
 {
-    public class EditorTests
+    public class EditorTests : EditorRunner
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private static readonly Color Red = Color.FromArgb(200, 0, 0), Green = Color.FromArgb(0, 160, 0), Blue = Color.FromArgb(0, 0, 200);
         private static readonly string[] Dialogs = { "SetContrastDialog", "SetBrightnessDialog", "ColorFilterDialog", "SetGammaDialog", "InsertTextDialog", "ImageResizeDialog" };
-
-        private static object Get(object owner, string name)
-        {
-            return owner.GetType().GetField(name, Any).GetValue(owner);
-        }
-
-        private static void Click(object owner, string button)
-        {
-            ((Button)Get(owner, button)).PerformClick();
-        }
 
         private static void Call(object owner, string method)
         {
             owner.GetType().GetMethod(method, Any).Invoke(owner, new object[] { null, null });
-        }
-
-        private static Bitmap Image(ImageProcessingForm editor)
-        {
-            return (Bitmap)typeof(ImageProcessingForm).GetProperty("InternalCurrentBitmap", Any).GetValue(editor);
         }
 
         private static void Near(Color expected, Bitmap image, int x, int y)
@@ -63,118 +43,24 @@ namespace SetupTool.Tests
             Click(editor, "btnCropArea");
         }
 
-        // Makes MainForm as Program does, adds the run's image to the first album and runs btnImageProcessing_Click on
-        // it. A timer answers message boxes and runs each step once its form (the editor, or the editor's dialog named)
-        // is shown and the step before has settled; a failing step closes every dialog. Then after(main, album file).
+        // The editor on the run's image (width x height), each step run once its form (the editor, or the editor's dialog
+        // named) is shown, and the editor's step once no dialog is; then after(main, album file).
         private static void Run((string form, Action<ImageProcessingForm> act)[] steps, Action<MainForm, string> after, int width = 80, int height = 40)
         {
-            Exception error = null;
-            Thread thread = new Thread(() =>
+            RunEditor(width, height, graphics =>
             {
-                MainForm main = null;
-                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-                string path = Path.Combine(Path.GetTempPath(), "editor-album-" + Guid.NewGuid().ToString("N") + ".jpg");
-                try
-                {
-                    main = new MainForm();
-                    main.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), main, "MainForm_FormClosed");
-                    ImageProcessingForm editor = (ImageProcessingForm)Get(main, "ImageProcessingDialog");
-                    int next = 0;
-                    DateTime settled = DateTime.Now;
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                        {
-                            open.DialogResult = DialogResult.OK;
-                        }
-                        if (next >= steps.Length || DateTime.Now < settled.AddMilliseconds(200))
-                        {
-                            return;
-                        }
-                        Form target = steps[next].form == null ? editor : (Form)Get(editor, steps[next].form);
-                        if (target.Visible && (steps[next].form != null || Dialogs.All(d => !((Form)Get(editor, d)).Visible)))
-                        {
-                            Action<ImageProcessingForm> act = steps[next++].act;
-                            settled = DateTime.Now;
-                            // posted, so that a step that opens a dialog does not hold the timer
-                            editor.BeginInvoke((Action)(() =>
-                            {
-                                try { act(editor); }
-                                catch (Exception failure)
-                                {
-                                    error = failure is TargetInvocationException ? failure.InnerException : failure;
-                                    next = steps.Length;
-                                    foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
-                                    {
-                                        open.DialogResult = DialogResult.Cancel;
-                                    }
-                                }
-                            }));
-                        }
-                        else if (DateTime.Now > settled.AddSeconds(20))
-                        {
-                            error = new TimeoutException("step " + next + " never became ready");
-                            next = steps.Length;
-                            editor.DialogResult = DialogResult.Cancel;
-                        }
-                    };
-                    timer.Start();
-                    main.Show();
-                    Application.DoEvents();
-                    using (Bitmap picture = new Bitmap(width, height))
-                    {
-                        using (Graphics graphics = Graphics.FromImage(picture))
-                        {
-                            graphics.Clear(Blue);
-                            graphics.FillRectangle(new SolidBrush(Red), 0, 0, width / 2, height / 2);
-                            graphics.FillRectangle(new SolidBrush(Green), 0, height / 2, width / 2, height / 2);
-                        }
-                        picture.Save(path, ImageFormat.Jpeg);
-                    }
-                    ComboBox albums = (ComboBox)Get(main, "comboUserAlbums");
-                    albums.SelectedIndex = 0;
-                    Type operation = typeof(MainForm).GetNestedType("EnumImageListOperation", Any);
-                    typeof(MainForm).GetMethod("ImageListOperation", Any).Invoke(main, new object[] { Enum.Parse(operation, "AddToLast"), -1, path });
-                    typeof(MainForm).GetMethod("btnImageProcessing_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
-                    if (error == null)
-                    {
-                        Assert.Equal(steps.Length, next);
-                        System.Collections.IList items = (System.Collections.IList)Get(((System.Collections.IList)Get(main, "ImageAlbumCollection"))[0], "ImageListCollection");
-                        object item = items[items.Count - 1];
-                        after(main, Path.Combine((string)Get(item, "PathName"), (string)Get(item, "FileName")).Replace('\\', Path.DirectorySeparatorChar));
-                    }
-                }
-                catch (Exception e)
-                {
-                    error = error ?? (e is TargetInvocationException ? e.InnerException : e);
-                }
-                finally
-                {
-                    timer.Stop();
-                    File.Delete(path);
-                    if (main != null)
-                    {
-                        main.Dispose();
-                    }
-                }
-            });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            if (!thread.Join(120000))
-            {
-                throw new TimeoutException("the editor did not close");
-            }
-            if (error != null)
-            {
-                ExceptionDispatchInfo.Capture(error).Throw();
-            }
+                graphics.Clear(Blue);
+                graphics.FillRectangle(new SolidBrush(Red), 0, 0, width / 2, height / 2);
+                graphics.FillRectangle(new SolidBrush(Green), 0, height / 2, width / 2, height / 2);
+            }, new List<string>(), editor => steps.Select(step => ((Func<bool>)(() => step.form == null
+                ? editor.Visible && Dialogs.All(d => !((Form)Get(editor, d)).Visible)
+                : ((Form)Get(editor, step.form)).Visible), (Action)(() => step.act(editor)))).ToArray(), after);
         }
 
         // The album item's size as the list holds it, checked against the file at its path.
         private static void SavedAs(MainForm main, string file, int width, int height)
         {
-            System.Collections.IList items = (System.Collections.IList)Get(((System.Collections.IList)Get(main, "ImageAlbumCollection"))[0], "ImageListCollection");
-            object item = items[items.Count - 1];
+            object item = LastItem(main);
             Assert.Equal(new object[] { width, height, new FileInfo(file).Length }, new[] { Get(item, "ImageWidth"), Get(item, "ImageHeight"), Get(item, "ImageSize") });
         }
 
