@@ -25,7 +25,8 @@ namespace SetupTool.Tests
             {
                 tool.Open(line);
                 tool.Call("btnWriteDeviceConfiguration_Click", null, null);
-                byte[] sent = line.ReadFar(1000, 1000);
+                byte[] sent = line.ReadFar(6, 1000);
+                sent = sent.Concat(line.ReadFar(sent[4] + sent[5] * 256 + 6 - sent.Length, 3000)).ToArray();
                 Assert.Equal(new byte[] { 0x1F, 0x28, 0x53, 0x41 }, sent.Take(4));
                 Assert.Equal(sent.Length - 6, sent[4] + sent[5] * 256);
                 Assert.Contains("BG_COLOR = 000080\r\n", Encoding.ASCII.GetString(sent));
