@@ -23,6 +23,7 @@ namespace ArabicPrint
                 if (str.Length-i>1 && str[i] == '\n' && str[i + 1] == '\n')
                 {
                     strb.Append("\n");
+                    i++;
                 }
                 else
                 {

@@ -20,6 +20,8 @@ namespace ArabicPrint
             StringBuilder arSBuilder = new StringBuilder();
             char[] newlinechar = { '\n' };
             char firstChar;
+            if (str.Length == 0)
+                return str;
             firstChar = str[0];
             if (firstChar == '\n')
             {

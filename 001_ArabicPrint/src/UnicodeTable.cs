@@ -18,7 +18,7 @@ namespace ArabicPrint
             chars.Add(int.Parse("0625", NumberStyles.HexNumber),
                 new UnicodeShape((byte)0xC7, (byte)0xA8, (byte)0xC7, (byte)0xA8, (int)'\u0625', true, false));
             chars.Add(int.Parse("0622", NumberStyles.HexNumber),
-                new UnicodeShape((byte)0xC2, (byte)0xA2, (byte)0xC2, (byte)0xA8, (int)'\u0622', true, false));
+                new UnicodeShape((byte)0xC2, (byte)0xA2, (byte)0xC2, (byte)0xA2, (int)'\u0622', true, false));
             chars.Add(int.Parse("0628", NumberStyles.HexNumber),
                 new UnicodeShape((byte)0xA9, (byte)0xA9, (byte)0xC8, (byte)0xC8, (int)'\u0628', true, true));
             chars.Add(int.Parse("062A", NumberStyles.HexNumber),
@@ -120,7 +120,7 @@ namespace ArabicPrint
             chars.Add(int.Parse("0669", NumberStyles.HexNumber),
                 new UnicodeShape((byte)0xB9, (byte)0xB9, (byte)0xB9, (byte)0xB9, 1641, true, false));
             chars.Add(int.Parse("003D", NumberStyles.HexNumber),
-                new UnicodeShape((byte)0x3d, (byte)0x3d, (byte)0x3d, (byte)0x05, 61, true, false));//'='
+                new UnicodeShape((byte)0x3d, (byte)0x3d, (byte)0x3d, (byte)0x3d, 61, true, false));//'='
             chars.Add(int.Parse("061B", NumberStyles.HexNumber),
                 new UnicodeShape((byte)0xBB, (byte)0xBB, (byte)0xBB, (byte)0xBB, 1563, true, false));
         }

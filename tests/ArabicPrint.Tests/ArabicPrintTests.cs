@@ -20,6 +20,7 @@ public class ArabicPrintTests
     public void ReverseWritesTheLineRightToLeft()
     {
         Assert.Equal(new byte[] { 0x31, 0x32, 0x33, 0x20, 0x9D, 0x20, 0xA8, 0xC8, 0xCD, 0xD1, 0xE5, 0x0A }, Reverse(Encode("مرحبا لا 123")));
+        Assert.Equal("", ReverseString.reverseStringLeftToRight(""));
     }
 
     [Fact]
