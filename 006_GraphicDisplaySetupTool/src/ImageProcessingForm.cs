@@ -248,6 +248,7 @@ namespace GraphicDisplay_SetupTool
 
                 Size ThumbnailSize = this.MainObject.GetThumbnailSize(imageTGAOrigin, ProcessingPreviewBox.Size);
                 ProcessingPreviewBox.Image = imageTGAOrigin.GetThumbnailImage(ThumbnailSize.Width, ThumbnailSize.Height, null, IntPtr.Zero);
+                imageTGAOrigin.Dispose();
 
                 ThumbnailImageWidth = ProcessingPreviewBox.Image.Width;
                 ThumbnailImageHeight = ProcessingPreviewBox.Image.Height;
@@ -328,8 +329,14 @@ namespace GraphicDisplay_SetupTool
 
             Pen pen = new Pen(PenColor, (float)PenWidth);
             g.DrawRectangle(pen, CropStartX, CropStartY, CropWidth, CropHeight);
+            pen.Dispose();
+            g.Dispose();
 
             ProcessingPreviewBox.Image = MainObject.GetThumbnailImage(bitmapForPreview, new Size(ProcessingPreviewBox.Size.Width, ProcessingPreviewBox.Size.Height));
+            if (ProcessingPreviewBox.Image != bitmapForPreview)
+            {
+                bitmapForPreview.Dispose();
+            }
 
             ThumbnailImageWidth = ProcessingPreviewBox.Image.Width;
             ThumbnailImageHeight = ProcessingPreviewBox.Image.Height;
@@ -437,6 +444,9 @@ namespace GraphicDisplay_SetupTool
 
                 this.PreviewProcessingImage();
             }
+            g.Dispose();
+            attributes.Dispose();
+            btmSourceImage.Dispose();
         }
 
         private Bitmap RotateImage(Bitmap Sourcebitmap, float RotateAngle)
@@ -998,7 +1008,7 @@ namespace GraphicDisplay_SetupTool
 
                     if (intPixelR < 0)
                     {
-                        intPixelR = 1;
+                        intPixelR = 0;
                     }
                     if (intPixelR > 255)
                     {
@@ -1007,7 +1017,7 @@ namespace GraphicDisplay_SetupTool
  
                     if (intPixelG < 0)
                     {
-                        intPixelG = 1;
+                        intPixelG = 0;
                     }
                     if (intPixelG > 255)
                     {
@@ -1016,7 +1026,7 @@ namespace GraphicDisplay_SetupTool
  
                     if (intPixelB < 0)
                     {
-                        intPixelB = 1;
+                        intPixelB = 0;
                     }
                     if (intPixelB > 255)
                     {
@@ -1237,7 +1247,7 @@ namespace GraphicDisplay_SetupTool
                 TempCropWidth = (int)UInt32.Parse(tbxCropWidth.Text);
                 TempCropHeight = (int)UInt32.Parse(tbxCropHeight.Text);
 
-                if (TempCropStartX >= CurrentBitmap.Width || TempCropStartY >= CurrentBitmap.Height)
+                if (TempCropStartX >= CurrentBitmap.Width || TempCropStartY >= CurrentBitmap.Height || TempCropWidth == 0 || TempCropHeight == 0)
                 {
                     return;
                 }
@@ -2049,8 +2059,14 @@ namespace GraphicDisplay_SetupTool
             Pen pen = new Pen(Color.Yellow, 3);
             g.DrawRectangle(pen, TempMouseSelectionCropStartX, TempMouseSelectionCropStartY,
                             (MouseSelectionCropEndX - TempMouseSelectionCropStartX), (MouseSelectionCropEndY - TempMouseSelectionCropStartY));
+            pen.Dispose();
+            g.Dispose();
 
             ProcessingPreviewBox.Image = MainObject.GetThumbnailImage(btmTemp, new Size(ProcessingPreviewBox.Size.Width, ProcessingPreviewBox.Size.Height));
+            if (ProcessingPreviewBox.Image != btmTemp)
+            {
+                btmTemp.Dispose();
+            }
         }
 
         private void btnAbortEditing_Click(object sender, EventArgs e)

@@ -258,6 +258,7 @@ namespace GraphicDisplay_SetupTool
         /// </summary>
         private void btnApply_Click(object sender, EventArgs e)
         {
+            ChangePositionTrackBar_MouseUp(null, null);    // a slider moved by keys or wheel
             CallerObject.InternalCurrentBitmap = CurrentBitmap;
             Hide();
             DialogResult = DialogResult.OK;

@@ -558,6 +558,7 @@ namespace GraphicDisplay_SetupTool
 
     private void btnApply_Click(object sender, EventArgs e)
     {
+      this.ChangePositionTrackBar_MouseUp(null, null);    // a slider moved by keys or wheel
       CallerObject.InternalCurrentBitmap = this.CurrentBitmap;
       this.Hide();
       DialogResult = DialogResult.OK;

@@ -458,7 +458,7 @@ namespace GraphicDisplay_SetupTool
 			if( ApplicationSubKey == null ) return false;
 			
 			//------[ Get Key Value ]------	
-			if( (ReturnObject = ApplicationSubKey.GetValue( ReadItem.ToString() )) == null ) return false;
+			if( (ReturnObject = ApplicationSubKey.GetValue( ReadItem.ToString() )) == null ) { ApplicationSubKey.Close(); return false; }
 			
 			//------[ Close SubKey ]------
 			ApplicationSubKey.Close();

@@ -24,7 +24,7 @@ namespace GraphicDisplay_SetupTool
             {
                 if (!IsSupportDoubleBytes)
                 {
-                    result[j++] = Convert.ToByte(CharacterArray[Index]);
+                    result[j++] = CharacterArray[Index] <= 0xFF ? (byte)CharacterArray[Index] : (byte)'?';
                 }
                 else
                 {

@@ -176,6 +176,10 @@ namespace GraphicDisplay_SetupTool
             {
                 SaveFileDialog.OverwritePrompt = false;
             }
+            if (DisplayProjectFileName == string.Empty && DialogResult.OK == SaveFileDialog.ShowDialog())
+            {
+                DisplayProjectFileName = SaveFileDialog.FileName;
+            }
 
             if (DisplayProjectFileName != string.Empty)
             {

@@ -600,6 +600,7 @@ namespace GraphicDisplay_SetupTool
                 if (SearchLineBackgroundColorEnums(i, out LineSettingItemR, out LineSettingItemG, out LineSettingItemB))
                 {
                     WriterStream.WriteStartElement("PDLineBackgroundColor" + i.ToString());
+                    SettingItemIndex = 0;
                     FindDisplayCommandItem(LineSettingItemR, ref IndexFound, ref SettingItemIndex);
                     WriterStream.WriteAttributeString(LineSettingItemR.ToString(), SettingItemIndex.ToString());
 

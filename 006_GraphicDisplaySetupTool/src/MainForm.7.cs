@@ -26,12 +26,12 @@ namespace GraphicDisplay_SetupTool
 
             if ((SourceImage.Width <= maxSize.Width) && (SourceImage.Height <= maxSize.Height))
             {
-                return maxSize;
+                return SourceImage.Size;
             }
 
             double scaleCoef;
 
-            if (SourceImage.Width > SourceImage.Height)
+            if ((double)maxSize.Width / SourceImage.Width < (double)maxSize.Height / SourceImage.Height)
             {
                 scaleCoef = (double)maxSize.Width / (double)SourceImage.Width;
             }
@@ -89,6 +89,7 @@ namespace GraphicDisplay_SetupTool
                 oSize.Width, oSize.Height, 
                 null, 
                 IntPtr.Zero);
+            SourceImage.Dispose();
         }
 
         private void btnSelectAddImage_Click(object sender, EventArgs e)
@@ -461,9 +462,9 @@ namespace GraphicDisplay_SetupTool
 
             if (comboUserAlbums.SelectedIndex >= 0)
             {
+                ImageNameStringsForCurrentAlbum.Clear();
                 if (ImageAlbumCollection[comboUserAlbums.SelectedIndex].ImageListCollection.Count > 0)
                 {
-                    ImageNameStringsForCurrentAlbum.Clear();
                     for (int cnt = 0; cnt < ImageAlbumCollection[comboUserAlbums.SelectedIndex].ImageListCollection.Count; cnt++)
                     {
                         ImageNameStringsForCurrentAlbum.Add(ImageAlbumCollection[comboUserAlbums.SelectedIndex].ImageListCollection[cnt].ImageName);

@@ -440,6 +440,7 @@ namespace GraphicDisplay_SetupTool
             }
 
             IsReadDeviceFreeMemoryBeforeTransferImage = true;
+            DeviceFreeMemorySize = 0;
             if (DeviceCommandResultArray[(int)EnumDeviceCommand.GetFreeMemorySize] == EnumTransferDoneResult.Completed)
             {
                 DeviceCommandResultArray[(int)EnumDeviceCommand.GetFreeMemorySize] = EnumTransferDoneResult.AnalysisMessageError;
@@ -699,6 +700,7 @@ namespace GraphicDisplay_SetupTool
                 /**************
                  * 錯誤訊息
                  * **/
+                IsDeleteAllDeviceImagesBeforeTransferImage = false;
                 string messageText = "Download Album Failed on DeleteAllDeviceImages!! (" + DeviceCommandResultArray[(int)EnumDeviceCommand.DeleteAllDeviceImages].ToString() + ")";
                 string messageCaption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
                 MessageBox.Show(messageText, messageCaption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);

@@ -85,7 +85,8 @@ namespace GraphicDisplay_SetupTool
             if (sender == null || e == null) return;
 
             PictureBox CurrentObject = (PictureBox)sender;
-            e.Graphics.DrawRectangle(new System.Drawing.Pen(System.Drawing.Color.Black, 2), 0, 0, CurrentObject.Width, CurrentObject.Height);
+            using (System.Drawing.Pen BorderPen = new System.Drawing.Pen(System.Drawing.Color.Black, 2))
+                e.Graphics.DrawRectangle(BorderPen, 0, 0, CurrentObject.Width, CurrentObject.Height);
         }
         #endregion
 

@@ -163,6 +163,7 @@ namespace GraphicDisplay_SetupTool
         /// </summary>
         private void btnApply_Click(System.Object sender, EventArgs e)
         {
+            this.ContrastTrackBar_MouseUp(null, null);    // a slider moved by keys or wheel
             this.CallerObject.InternalCurrentBitmap = this.CurrentBitmap;
 
             this.Hide();

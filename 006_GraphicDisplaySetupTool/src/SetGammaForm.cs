@@ -139,6 +139,7 @@ namespace GraphicDisplay_SetupTool
         //===============================================================
         private void btnApply_Click(object sender, EventArgs e)
         {
+            GammaTrackBar_MouseUp(null, null);    // a slider moved by keys or wheel
             CallerObject.InternalCurrentBitmap = CurrentBitmap;
 
             Hide();

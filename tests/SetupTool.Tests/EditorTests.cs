@@ -95,10 +95,11 @@ namespace SetupTool.Tests
             Run(new (string, Action<ImageProcessingForm>)[]
             {
                 (null, e => Click(e, "btnBrightness")),
-                ("SetBrightnessDialog", e => { object d = Get(e, "SetBrightnessDialog"); ((TrackBar)Get(d, "BrightnessTrackBar")).Value = 50; Call(d, "BrightnessTrackBar_MouseUp"); Click(d, "btnApply"); }),
+                // the sliders moved as keys move them (no mouse release), then Apply
+                ("SetBrightnessDialog", e => { object d = Get(e, "SetBrightnessDialog"); ((TrackBar)Get(d, "BrightnessTrackBar")).Value = 50; Click(d, "btnApply"); }),
                 (null, e => { Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnContrast"); }),
-                ("SetContrastDialog", e => Click(Get(e, "SetContrastDialog"), "btnApply")),
-                (null, e => { Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnGamma"); }),
+                ("SetContrastDialog", e => { object d = Get(e, "SetContrastDialog"); ((TrackBar)Get(d, "ContrastTrackBar")).Value = 100; Click(d, "btnApply"); }),
+                (null, e => { Near(Color.FromArgb(0, 0, 255), Image(e), 70, 20); Click(e, "btnUndo"); Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnGamma"); }),
                 ("SetGammaDialog", e => Click(Get(e, "SetGammaDialog"), "btnApply")),
                 (null, e => { Near(Color.FromArgb(50, 50, 250), Image(e), 70, 20); Click(e, "btnColorFilter"); }),
                 ("ColorFilterDialog", e => { object d = Get(e, "ColorFilterDialog"); Click(d, "btnRedFilter"); Assert.True(Image(e).GetPixel(70, 20).B < 40); Click(d, "btnCancel"); }),
@@ -195,6 +196,8 @@ namespace SetupTool.Tests
                     Click(e, "btnImageZoomIn");
                     Assert.Equal(new Size(box.Width, box.Width / 2), box.Image.Size);
                 }),
+                // a crop of no width is refused: nothing to cut
+                (null, e => { Click(e, "btnRemoveCropArea"); Crop(e, 10, 10, 0, 40); Click(e, "btnCutCropAsNewImage"); Assert.Equal(new Size(720, 360), Image(e).Size); }),
                 (null, e => { Crop(e, 360, 0, 360, 360); Click(e, "btnCutCropAsNewImage"); Assert.Equal(new Size(360, 360), Image(e).Size); Near(Blue, Image(e), 5, 5); }),
                 (null, e => { Click(e, "btnUndo"); Assert.Equal(new Size(720, 360), Image(e).Size); Click(e, "btnRedo"); Assert.Equal(new Size(360, 360), Image(e).Size); Click(e, "btnUndo"); }),
                 // Redo reaches the newest image of a full stack (100 images)

@@ -39,6 +39,32 @@ namespace SetupTool.Tests
             }
         });
 
+        [Fact]
+        public void AnAlbumDownloadWhoseDeleteFailedDeletesAgainWhenClickedAgain() => Ui.Run(() =>
+        {
+            string image = Path.Combine(Path.GetTempPath(), "album-" + Guid.NewGuid().ToString("N") + ".jpg");
+            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(80, 40)) picture.Save(image, System.Drawing.Imaging.ImageFormat.Jpeg);
+            using (DisplayLine line = DisplayLine.Raw())
+            using (ToolWindow tool = new ToolWindow())
+            try
+            {
+                tool.Open(line);
+                tool.Tab("tabGraphicSetting");
+                tool.Choose(image);
+                tool.Click("btnSelectAddImage");
+                tool.Click("btnDownloadAlbumImages");
+                byte[] delete = line.ReadFar(2, 1000);
+                Assert.Equal(0x1F, delete[0]);
+                Assert.True(tool.WaitMessage("Download Album Failed on DeleteAllDeviceImages!! (FinalAnswerTimeout)", 7000), string.Join("\n", tool.Messages));
+                tool.Click("btnDownloadAlbumImages");
+                Assert.Equal(delete, line.ReadFar(2, 1000));
+            }
+            finally
+            {
+                File.Delete(image);
+            }
+        });
+
         // the configuration table's value for an item (FindDisplayCommandItem), null when the table lacks it
         private static int? TableValue(ToolWindow tool, string item)
         {

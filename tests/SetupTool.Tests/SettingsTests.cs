@@ -228,6 +228,27 @@ namespace SetupTool.Tests
         });
 
         [Fact]
+        public void SavingAProjectWithoutAFileNameAsksForOne() => Ui.Run(() =>
+        {
+            string project = Path.Combine(Path.GetTempPath(), "project-" + Guid.NewGuid().ToString("N") + ".xml");
+            using (ToolWindow tool = new ToolWindow())
+            try
+            {
+                tool.Get<CheckBox>("chkApplicationAutomaticMode").Checked = false;
+                tool.Call("btnCreateNewProject_Click", null, null);
+                tool.SetText("tbxPictureSlideShowSpeed", "42");
+                tool.Choose(project);
+                tool.Call("btnSaveProjectFile_Click", null, null);
+                Assert.True(tool.WaitMessage("Save Project to File Done.", 5000), string.Join("\n", tool.Messages));
+                Assert.Contains("PICTURE_RUNNING_PERIOD=\"42\"", File.ReadAllText(project));
+            }
+            finally
+            {
+                File.Delete(project);
+            }
+        });
+
+        [Fact]
         public void ExitWithThePortOpenWritesTheDeviceAndTheProjectWhichTheNextStartLoads() => Ui.Run(() =>
         {
             string project = Path.Combine(ToolWindow.ProgramFolder, "Default.xml");

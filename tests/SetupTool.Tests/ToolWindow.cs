@@ -1,5 +1,5 @@
 // Test helper: the setup tool's MainForm made as Program makes it, run on one UI thread for all tests, with its
-// message boxes answered (Yes / OK, their texts kept) and its file dialogs given the files a test names.
+// message boxes answered (Yes / OK, their texts kept) and its file dialogs (open and save) given the files a test names.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -47,6 +47,7 @@ namespace SetupTool.Tests
     public sealed class ToolWindow : IDisposable
     {
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private static readonly string[] FileDialogs = { "OpenFileDialog", "SaveFileDialog" };
         public readonly MainForm Form;
         public readonly List<string> Messages = new List<string>();
         // the colour the next colour picker (ColorSelection) is given, by its button's name (btnColor_<name>)
@@ -66,7 +67,7 @@ namespace SetupTool.Tests
             answerer.Tick += Answer;
             answerer.Start();
             Form = new MainForm();
-            Get<FileDialog>("OpenFileDialog").FileOk += (s, e) => dialogAnswered = false;
+            foreach (string dialog in FileDialogs) Get<FileDialog>(dialog).FileOk += (s, e) => dialogAnswered = false;
             // MainForm_FormClosed ends the process (Environment.Exit): the test host must live on
             Form.FormClosed -= (FormClosedEventHandler)Delegate.CreateDelegate(typeof(FormClosedEventHandler), Form, "MainForm_FormClosed");
             Form.Show();
@@ -127,7 +128,7 @@ namespace SetupTool.Tests
         public void Choose(params string[] files)
         {
             filesToOpen.Enqueue(files);
-            Get<FileDialog>("OpenFileDialog").InitialDirectory = Path.GetDirectoryName(files[0]);
+            foreach (string dialog in FileDialogs) Get<FileDialog>(dialog).InitialDirectory = Path.GetDirectoryName(files[0]);
         }
 
         // Opens the port the display line made.
@@ -159,7 +160,7 @@ namespace SetupTool.Tests
                         ((Button)open.Controls.Find("btnHide", true)[0]).PerformClick();
                     }));
                 }
-                else if (open == typeof(CommonDialog).GetField("form", Any).GetValue(Get<FileDialog>("OpenFileDialog")))
+                else if (FileDialogs.Select(Get<FileDialog>).FirstOrDefault(d => open == typeof(CommonDialog).GetField("form", Any).GetValue(d)) is FileDialog dialog)
                 {
                     // Mono's file dialog must have settled (its file list read) before it takes a name
                     if (dialogAnswered) continue;
@@ -173,7 +174,6 @@ namespace SetupTool.Tests
                         open.DialogResult = DialogResult.Cancel;
                         continue;
                     }
-                    FileDialog dialog = Get<FileDialog>("OpenFileDialog");
                     string[] files = filesToOpen.Dequeue();
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text =
                         files.Length == 1 ? files[0] : string.Join(" ", files.Select(f => "\"" + f + "\""));

@@ -112,6 +112,10 @@ namespace SetupTool.Tests
                 Assert.True(line.WaitLog("show poster image A00P002.JPG (" + new FileInfo(images[2]).Length + " bytes) on the screen", 3000));
 
                 tool.Get<ComboBox>("comboUserAlbums").SelectedIndex = 1;
+                tool.Choose(images[2]);
+                tool.Click("btnSelectAddImage");
+                list.SelectedIndex = 0;
+                tool.Click("btnSelectRemoveImage");
                 tool.Choose(images[3]);
                 tool.Click("btnSelectAddImage");
                 Assert.Equal(new[] { "000 : A01P000.JPG" }, list.Items.Cast<string>());
@@ -227,6 +231,17 @@ namespace SetupTool.Tests
                 string saved = File.ReadAllText(project);
                 Assert.Contains("FileName=\"logo.jpg\"", saved);
                 Assert.Contains("ImageName=\"A00P001.JPG\"", saved);
+                // a name beyond Latin-1 in the project reaches the display as '?'
+                File.WriteAllText(project, saved.Replace("A00P001.JPG", "A00P001Ā.JPG"));
+                using (ToolWindow tool = new ToolWindow())
+                {
+                    tool.Open(line);
+                    tool.Tab("tabGraphicSetting");
+                    tool.Get<ListBox>("listUserImages").SelectedIndex = 1;
+                    tool.Click("btnShowSelectedImageOnDevice");
+                    Assert.True(line.WaitLog("show poster image A00P001?.JPG", 3000), string.Join("\n", line.Log));
+                    File.WriteAllText(project, saved);
+                }
                 using (ToolWindow tool = new ToolWindow())
                 {
                     tool.Tab("tabGraphicSetting");
