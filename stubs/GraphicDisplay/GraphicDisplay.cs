@@ -1,5 +1,5 @@
 /*
- * Stand-in for the 800x480 graphic customer display that 006_GraphicDisplaySetupTool drives over a serial line.
+ * Stand-in for the 800x480 graphic customer display that GraphicDisplay_SetupTool drives over a serial line.
  * A plain console program on the far end of a pty pair made by socat (start-display.sh), the near end linked as
  * /dev/ttyUSB<n> for the tool. It decodes the commands the tool sends, keeps the configuration as NAME = value lines
  * (starting from DefaultConfiguration.txt beside it), stores the images and firmware it receives under a folder of

@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the display stand-in for 006_GraphicDisplaySetupTool behind a pty pair made by socat: the near end is
+# Starts the display stand-in for GraphicDisplay_SetupTool behind a pty pair made by socat: the near end is
 # linked as /dev/ttyUSB<N> (the setup tool lists it), the far end as STORAGE/display.tty, where GraphicDisplay.exe
 # answers and logs every command to stdout. Ctrl-C (or TERM) stops both.
 # usage: stubs/GraphicDisplay/start-display.sh [N] [STORAGE-FOLDER] [--defaults FILE] [--memory BYTES]
