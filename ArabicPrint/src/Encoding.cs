@@ -7,12 +7,12 @@ namespace ArabicPrint
     {
         public static String encode(String str)
         {
-            UnicodeTable source = new UnicodeTable();
+            UnicodeTable table = new UnicodeTable();
             str = handleTwoSubsequentNewLines(str);
             str=handleLamAlef(str);
             str = handleWrap(str);
             str = removeTashkeel(str);
-            return source.convertTo864(str);
+            return table.convertTo864(str);
         }
 
         private static String handleTwoSubsequentNewLines(String str)
@@ -118,7 +118,7 @@ namespace ArabicPrint
             StringBuilder strb = new StringBuilder();
             for (int i = 0; i < str.Length; i++)
             {
-                if ((((int)str[i]) >1610 && ((int)str[i]) <1631))
+                if (str[i] > 1610 && str[i] < 1631)
                 {
                     continue;
                 }

@@ -17,7 +17,7 @@ namespace ArabicPrint
 
         public static string reverseStringLeftToRight(string str)
         {
-            StringBuilder arSBuilder = new StringBuilder();
+            StringBuilder textBuilder = new StringBuilder();
             char[] newlinechar = { '\n' };
             char firstChar;
             if (str.Length == 0)
@@ -31,13 +31,12 @@ namespace ArabicPrint
             {
                 str = str.Substring(2);
             }
-            string[] res = str.Split(newlinechar);
-            foreach (string value in res)
+            string[] lines = str.Split(newlinechar);
+            foreach (string strval in lines)
             {
-                string strval = value.ToString();
-                StringBuilder arSBuilder2 = new StringBuilder();
-                Boolean belongEN = true;
-                StringBuilder enSBuilder1 = new StringBuilder();
+                StringBuilder lineBuilder = new StringBuilder();
+                Boolean belongAR = true;
+                StringBuilder runBuilder = new StringBuilder();
                 Boolean belongNB = false;
  
                 if (strval.Length > 0 && ((strval[0] >= 0x20 && strval[0] < 0x22) || (strval[0] >= 0x3a && strval[0] < 0x3F)))
@@ -53,22 +52,22 @@ namespace ArabicPrint
                     if ((strval[i] >= 0x80 && strval[i] < 0xB0) || (strval[i] >= 0xba))
                     {
 
-                        if (!belongEN)
+                        if (!belongAR)
                         {
-                            arSBuilder2.Insert(0, enSBuilder1.ToString());
-                            enSBuilder1.Length = 0;
-                            belongEN = true;
+                            lineBuilder.Insert(0, runBuilder.ToString());
+                            runBuilder.Length = 0;
+                            belongAR = true;
                         }
                     }
                     else if (!belongNB && ((strval[i] >= 0x20 && strval[i] < 0x22) || (strval[i] >= 0x3a && strval[i] < 0x3F)))
                     {
                         if (((strval[i - 1] >= 0x80 && strval[i - 1] < 0xB0) || (strval[i - 1] >= 0xba)) || ((strval[i - 1] >= 0x20 && strval[i - 1] < 0x22) || (strval[i - 1] >= 0x3a && strval[i - 1] < 0x3F)))
                         {
-                            if (!belongEN)
+                            if (!belongAR)
                             {
-                                arSBuilder2.Insert(0, enSBuilder1.ToString());
-                                enSBuilder1.Length = 0;
-                                belongEN = true;
+                                lineBuilder.Insert(0, runBuilder.ToString());
+                                runBuilder.Length = 0;
+                                belongAR = true;
                             }
                         }
                     }
@@ -76,34 +75,34 @@ namespace ArabicPrint
                     {
                         if (((strval[i - 1] >= 0x80 && strval[i - 1] < 0xB0) || (strval[i - 1] >= 0xba)) || ((strval[i - 1] >= 0x20 && strval[i - 1] < 0x22) || (strval[i - 1] >= 0x3a && strval[i - 1] < 0x3F) || belongNB))
                         {
-                            if (!belongEN)
+                            if (!belongAR)
                             {
-                                arSBuilder2.Insert(0, enSBuilder1.ToString());
-                                enSBuilder1.Length = 0;
-                                belongEN = true;
+                                lineBuilder.Insert(0, runBuilder.ToString());
+                                runBuilder.Length = 0;
+                                belongAR = true;
                             }
                         }
                     }
                     else
                     {
-                        if (belongEN)
+                        if (belongAR)
                         {
-                            arSBuilder2.Insert(0, reverseSubStringLeftToRight(enSBuilder1.ToString()));
-                            enSBuilder1.Length = 0;
-                            belongEN = false;
+                            lineBuilder.Insert(0, reverseSubStringLeftToRight(runBuilder.ToString()));
+                            runBuilder.Length = 0;
+                            belongAR = false;
                         }
 
                     }
-                    enSBuilder1.Append(strval[i]);
+                    runBuilder.Append(strval[i]);
                 }
-                if (belongEN)
-                    arSBuilder2.Insert(0, reverseSubStringLeftToRight(enSBuilder1.ToString()));
+                if (belongAR)
+                    lineBuilder.Insert(0, reverseSubStringLeftToRight(runBuilder.ToString()));
                 else
-                    arSBuilder2.Insert(0, enSBuilder1.ToString());
-                arSBuilder.Append(arSBuilder2);
-                arSBuilder.Append("\n");
+                    lineBuilder.Insert(0, runBuilder.ToString());
+                textBuilder.Append(lineBuilder);
+                textBuilder.Append("\n");
             }
-            return arSBuilder.ToString();
+            return textBuilder.ToString();
         }
     }
 }

@@ -88,7 +88,7 @@ namespace ArabicPrint
             chars.Add(int.Parse("0626", NumberStyles.HexNumber),
                 new UnicodeShape((byte)0xC6, (byte)0xF5, (byte)0xC6, (byte)0xC6, (int)'\u0626', true, false));
             chars.Add(int.Parse("0621", NumberStyles.HexNumber),
-                new UnicodeShape((byte)0xC1, (byte)0xC1, (byte)0xC1, (byte)0xC1, 24609, false, false));
+                new UnicodeShape((byte)0xC1, (byte)0xC1, (byte)0xC1, (byte)0xC1, 1569, false, false));
             chars.Add(int.Parse("060c", NumberStyles.HexNumber),
                 new UnicodeShape((byte)0xAC, (byte)0xAC, (byte)0xAC, (byte)0xAC, 1548, false, false));
             chars.Add(int.Parse("0028", NumberStyles.HexNumber),
@@ -132,7 +132,7 @@ namespace ArabicPrint
 
         public String convertTo864(String str)
         {
-            byte[] out1 = new byte[str.Length];
+            byte[] glyphCodes = new byte[str.Length];
             ArrayList shapes = new ArrayList();
 
             for (int i = 0; i < str.Length; i++)
@@ -153,16 +153,16 @@ namespace ArabicPrint
             shapes.Add(null);
             for (int i = 0; i < str.Length; i++)
             {
-                ArabicShape current = (ArabicShape)shapes[i + 1];
+                ArabicShape next = (ArabicShape)shapes[i + 1];
                 ArabicShape prev = null;
                 if (i > 0)
                     prev = (ArabicShape)shapes[i - 1];
                 ArabicShape s = (ArabicShape)shapes[i];
                 if (s == null)
-                    out1[i] = ((byte)str[i]);
+                    glyphCodes[i] = (byte)str[i];
                 else
                 {
-                    if (current != null && current.uShape.pre)
+                    if (next != null && next.uShape.pre)
                         s.post = true;
                     else
                         s.post = false;
@@ -170,11 +170,11 @@ namespace ArabicPrint
                         s.pre = true;
                     else
                         s.pre = false;
-                    out1[i] = (s.getShapeCode());
+                    glyphCodes[i] = s.getShapeCode();
                 }
             }
 
-            return System.Text.Encoding.GetEncoding(1256).GetString(out1);
+            return System.Text.Encoding.GetEncoding(1256).GetString(glyphCodes);
 
         }
     }
