@@ -77,8 +77,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.TextBox tempLoc = this._Text1;
-				return tempLoc;
+				return this._Text1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -91,8 +90,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.ListBox tempLoc = this._List1;
-				return tempLoc;
+				return this._List1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -105,8 +103,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.Button tempLoc = this._cmdRetrieveSt;
-				return tempLoc;
+				return this._cmdRetrieveSt;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -130,8 +127,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.TextBox tempLoc = this._txtRetrieveSt;
-				return tempLoc;
+				return this._txtRetrieveSt;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -144,8 +140,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.GroupBox tempLoc = this._Frame5;
-				return tempLoc;
+				return this._Frame5;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -158,8 +153,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.Button tempLoc = this._Command4;
-				return tempLoc;
+				return this._Command4;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -180,8 +174,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.Button tempLoc = this._Command3;
-				return tempLoc;
+				return this._Command3;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -202,8 +195,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.Button tempLoc = this._Command2;
-				return tempLoc;
+				return this._Command2;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -224,8 +216,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.Button tempLoc = this._Command1;
-				return tempLoc;
+				return this._Command1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -246,8 +237,7 @@ namespace demo
 		{
 			get
 			{
-				AxOposLineDisplay_CCO.AxOPOSLineDisplay tempLoc = this._Caldanex_LD1;
-				return tempLoc;
+				return this._Caldanex_LD1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -270,8 +260,7 @@ namespace demo
 		{
 			get
 			{
-				System.Windows.Forms.Label tempLoc = this._Label1;
-				return tempLoc;
+				return this._Label1;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
@@ -551,8 +540,7 @@ namespace demo
 			// elsewhere in the program.
 			FileSystem.FilePut(1, StatisticsBuffer);
 			
-			int[] NUMBER = {1};
-			FileSystem.FileClose(NUMBER);
+			FileSystem.FileClose(1);
 			// The browser form is shown only after FileClose, so the file is complete on disk when
 			// it opens.
 			My.MyProject.Forms.RetrieveStBrowser.Show();
