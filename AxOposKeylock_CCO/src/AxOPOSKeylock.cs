@@ -563,9 +563,7 @@ namespace AxOposKeylock_CCO
 		    {
 		        throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ResetStatistics", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 		    }
-			// The cast and the local variable add nothing, so the method returns exactly the int
-			// the control produced.
-			int retVal = (int)ocx.ResetStatistics(statisticsBuffer);
+			int retVal = ocx.ResetStatistics(statisticsBuffer);
 			return retVal;
 		}
 
@@ -580,7 +578,7 @@ namespace AxOposKeylock_CCO
 		    }
 			// Because of ref, the caller's string goes to the control and is then replaced by
 			// whatever string the control leaves in the buffer.
-			int retVal = (int)ocx.RetrieveStatistics(ref pStatisticsBuffer);
+			int retVal = ocx.RetrieveStatistics(ref pStatisticsBuffer);
 			return retVal;
 		}
 
@@ -593,7 +591,7 @@ namespace AxOposKeylock_CCO
 		    {
 		        throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("UpdateStatistics", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 		    }
-			int retVal = (int)ocx.UpdateStatistics(statisticsBuffer);
+			int retVal = ocx.UpdateStatistics(statisticsBuffer);
 			return retVal;
 		}
 
@@ -608,7 +606,7 @@ namespace AxOposKeylock_CCO
 		    }
 			// The out parameter is assigned by the interface call. If the guard throws first, the
 			// caller only ever sees the exception, never an unassigned value.
-			int retVal = (int)ocx.CompareFirmwareVersion(firmwareFileName, out pResult);
+			int retVal = ocx.CompareFirmwareVersion(firmwareFileName, out pResult);
 			return retVal;
 		}
 
@@ -623,7 +621,7 @@ namespace AxOposKeylock_CCO
 		    }
 			// The file name is passed through unchanged. Whether the path is valid is decided by
 			// the control.
-			int retVal = (int)ocx.UpdateFirmware(firmwareFileName);
+			int retVal = ocx.UpdateFirmware(firmwareFileName);
 			return retVal;
 		}
 
@@ -703,7 +701,7 @@ namespace AxOposKeylock_CCO
 		        throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SOProcessID", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 		    }
 			// Takes no arguments and returns the int the control reports.
-			int retVal = (int)ocx.SOProcessID();
+			int retVal = ocx.SOProcessID();
 			return retVal;
 		}
 
@@ -718,7 +716,7 @@ namespace AxOposKeylock_CCO
 		    }
 			// Only the int is returned here. Any text about the check must be read separately from
 			// CheckHealthText.
-			int retVal = (int)ocx.CheckHealth(level);
+			int retVal = ocx.CheckHealth(level);
 			return retVal;
 		}
 
@@ -733,7 +731,7 @@ namespace AxOposKeylock_CCO
 		    }
 			// The timeout is forwarded unchanged. This wrapper does no waiting or retrying of its
 			// own.
-			int retVal = (int)ocx.ClaimDevice(timeout);
+			int retVal = ocx.ClaimDevice(timeout);
 			return retVal;
 		}
 
@@ -748,7 +746,7 @@ namespace AxOposKeylock_CCO
 		    }
 			// Only forwards to the control. The interface reference, multicaster and cookie are
 			// left unchanged, so the event connection stays in place after this returns.
-			int retVal = (int)ocx.Close();
+			int retVal = ocx.Close();
 			return retVal;
 		}
 
@@ -763,7 +761,7 @@ namespace AxOposKeylock_CCO
 		    }
 			// Like SODirectIO, both ref arguments may come back changed by the control. The int
 			// result is returned separately.
-			int retVal = (int)ocx.DirectIO(command, ref pData, ref pString);
+			int retVal = ocx.DirectIO(command, ref pData, ref pString);
 			return retVal;
 		}
 
@@ -777,7 +775,7 @@ namespace AxOposKeylock_CCO
 		        throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("Open", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 		    }
 			// Returns the control's int result, which is passed through unchanged by this wrapper.
-			int retVal = (int)ocx.Open(deviceName);
+			int retVal = ocx.Open(deviceName);
 			return retVal;
 		}
 
@@ -791,7 +789,7 @@ namespace AxOposKeylock_CCO
 		        throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ReleaseDevice", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
 		    }
 			// Returns the control's int without changing any of this wrapper's fields.
-			int retVal = (int)ocx.ReleaseDevice();
+			int retVal = ocx.ReleaseDevice();
 			return retVal;
 		}
 
@@ -806,7 +804,7 @@ namespace AxOposKeylock_CCO
 		    }
 			// Both arguments go to the control unchanged. How long the call blocks depends on what
 			// the control does with the timeout.
-			int retVal = (int)ocx.WaitForKeylockChange(keyPosition, timeout);
+			int retVal = ocx.WaitForKeylockChange(keyPosition, timeout);
 			return retVal;
 		}
 
