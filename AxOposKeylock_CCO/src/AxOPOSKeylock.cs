@@ -887,22 +887,22 @@ namespace AxOposKeylock_CCO
 		}
 	}
 
-	///
-	/// *summary*	Occurs when an event is received from the Keylock Device Control.
-	///
+	/// <summary>
+	/// Occurs when an event is received from the Keylock Device Control.
+	/// </summary>
 	public class _IOPOSKeylockEvents_DirectIOEventEvent
 	{
-		///
-		/// *summary*	Event number.
-		///
+		/// <summary>
+		/// Event number.
+		/// </summary>
 		public int eventNumber;
-		///
-		/// *summary*	Data parameter.
-		///
+		/// <summary>
+		/// Data parameter.
+		/// </summary>
 		public int pData;
-		///
-		/// *summary*	String parameter.
-		///
+		/// <summary>
+		/// String parameter.
+		/// </summary>
 		public string pString;
 
 		/// <summary>
@@ -917,14 +917,14 @@ namespace AxOposKeylock_CCO
 		}
 	}
 
-	///
-	/// *summary*	Occurs when a StatusUpdate event is received.
-	///
+	/// <summary>
+	/// Occurs when a StatusUpdate event is received.
+	/// </summary>
 	public class _IOPOSKeylockEvents_StatusUpdateEventEvent
 	{
-		///
-		/// *summary*	Status data.
-		///
+		/// <summary>
+		/// Status data.
+		/// </summary>
 		public int data;
 
 		/// <summary>
@@ -936,13 +936,13 @@ namespace AxOposKeylock_CCO
 		}
 	}
 
-	///
-	///* summary* Occurs when a DirectIO event is received.
-	///
+	/// <summary>
+	/// Occurs when a DirectIO event is received.
+	/// </summary>
 	public delegate void _IOPOSKeylockEvents_DirectIOEventEventHandler(object sender, _IOPOSKeylockEvents_DirectIOEventEvent e);
 
-	///
-	///* summary* Occurs when a StatusUpdate event is received.
-	///
+	/// <summary>
+	/// Occurs when a StatusUpdate event is received.
+	/// </summary>
 	public delegate void _IOPOSKeylockEvents_StatusUpdateEventEventHandler(object sender, _IOPOSKeylockEvents_StatusUpdateEventEvent e);
 }
