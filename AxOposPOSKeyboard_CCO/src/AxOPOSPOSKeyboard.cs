@@ -134,9 +134,9 @@ namespace AxOposPOSKeyboard_CCO
 		}
 	}
 
-	///
-	/// *summary*	Occurs when the keyboard has input data: status holds the key's code.
-	///
+	/// <summary>
+	/// Occurs when the keyboard has input data: status holds the key's code.
+	/// </summary>
 	public class _IOPOSPOSKeyboardEvents_DataEventEvent
 	{
 		public int status;
@@ -147,9 +147,9 @@ namespace AxOposPOSKeyboard_CCO
 		}
 	}
 
-	///
-	/// *summary*	Occurs when a DirectIO event is received; handlers may change pData and pString.
-	///
+	/// <summary>
+	/// Occurs when a DirectIO event is received; handlers may change pData and pString.
+	/// </summary>
 	public class _IOPOSPOSKeyboardEvents_DirectIOEventEvent
 	{
 		public int eventNumber;
@@ -164,9 +164,9 @@ namespace AxOposPOSKeyboard_CCO
 		}
 	}
 
-	///
-	/// *summary*	Occurs when the device reports an error; handlers set pErrorResponse.
-	///
+	/// <summary>
+	/// Occurs when the device reports an error; handlers set pErrorResponse.
+	/// </summary>
 	public class _IOPOSPOSKeyboardEvents_ErrorEventEvent
 	{
 		public int resultCode;
@@ -183,9 +183,9 @@ namespace AxOposPOSKeyboard_CCO
 		}
 	}
 
-	///
-	/// *summary*	Occurs when a StatusUpdate event is received.
-	///
+	/// <summary>
+	/// Occurs when a StatusUpdate event is received.
+	/// </summary>
 	public class _IOPOSPOSKeyboardEvents_StatusUpdateEventEvent
 	{
 		public int data;
