@@ -244,11 +244,11 @@ namespace GraphicDisplay_SetupTool
 
             try
             {
-                Image imageTGAOrigin = Image.FromStream(new MemoryStream(File.ReadAllBytes(FullFileName)));
+                Image imageOrigin = Image.FromStream(new MemoryStream(File.ReadAllBytes(FullFileName)));
 
-                Size ThumbnailSize = this.MainObject.GetThumbnailSize(imageTGAOrigin, ProcessingPreviewBox.Size);
-                ProcessingPreviewBox.Image = imageTGAOrigin.GetThumbnailImage(ThumbnailSize.Width, ThumbnailSize.Height, null, IntPtr.Zero);
-                imageTGAOrigin.Dispose();
+                Size ThumbnailSize = this.MainObject.GetThumbnailSize(imageOrigin, ProcessingPreviewBox.Size);
+                ProcessingPreviewBox.Image = imageOrigin.GetThumbnailImage(ThumbnailSize.Width, ThumbnailSize.Height, null, IntPtr.Zero);
+                imageOrigin.Dispose();
 
                 ThumbnailImageWidth = ProcessingPreviewBox.Image.Width;
                 ThumbnailImageHeight = ProcessingPreviewBox.Image.Height;
@@ -272,8 +272,7 @@ namespace GraphicDisplay_SetupTool
                 return;
             }
 
-            Image imageOrigin = CurrentBitmap;
-            ProcessingPreviewBox.Image = MainObject.GetThumbnailImage(imageOrigin, new Size(ProcessingPreviewBox.Size.Width, ProcessingPreviewBox.Size.Height));
+            ProcessingPreviewBox.Image = MainObject.GetThumbnailImage(CurrentBitmap, new Size(ProcessingPreviewBox.Size.Width, ProcessingPreviewBox.Size.Height));
 
             ThumbnailImageWidth = ProcessingPreviewBox.Image.Width;
             ThumbnailImageHeight = ProcessingPreviewBox.Image.Height;
@@ -292,8 +291,7 @@ namespace GraphicDisplay_SetupTool
                 return;
             }
 
-            Image imageOrigin = CurrentBitmap;
-            Image imageThumbnail = MainObject.GetThumbnailImage(imageOrigin, new Size(PreviewWidth, PreviewHeight));
+            Image imageThumbnail = MainObject.GetThumbnailImage(CurrentBitmap, new Size(PreviewWidth, PreviewHeight));
 
             Image imageZoomForThumbnailImage = new Bitmap(ProcessingPreviewBox.Size.Width, ProcessingPreviewBox.Size.Height);
             using (Graphics g = Graphics.FromImage(imageZoomForThumbnailImage))
@@ -327,7 +325,7 @@ namespace GraphicDisplay_SetupTool
             g.DrawImage(CurrentBitmap, new Rectangle(0, 0, CurrentBitmap.Width, CurrentBitmap.Height),
                                         0, 0, CurrentBitmap.Width, CurrentBitmap.Height, GraphicsUnit.Pixel);
 
-            Pen pen = new Pen(PenColor, (float)PenWidth);
+            Pen pen = new Pen(PenColor, PenWidth);
             g.DrawRectangle(pen, CropStartX, CropStartY, CropWidth, CropHeight);
             pen.Dispose();
             g.Dispose();
@@ -361,7 +359,7 @@ namespace GraphicDisplay_SetupTool
             g.DrawImage(CurrentBitmap, new Rectangle(0, 0, CurrentBitmap.Width, CurrentBitmap.Height),
                                         0, 0, CurrentBitmap.Width, CurrentBitmap.Height, GraphicsUnit.Pixel);
 
-            Pen pen = new Pen(PenColor, (float)PenWidth);
+            Pen pen = new Pen(PenColor, PenWidth);
             g.DrawRectangle(pen, CropRectangle);
 
             Image thumbnailImage = MainObject.GetThumbnailImage(bitmapForPreview, new Size(PreviewWidth, PreviewHeight));
@@ -453,7 +451,7 @@ namespace GraphicDisplay_SetupTool
         {
             PointF[] RotatePoints = new PointF[] { new PointF(0, 0), 
                                                     new PointF(Sourcebitmap.Width, 0), 
-                                                    new PointF(0, (float)Sourcebitmap.Height), 
+                                                    new PointF(0, Sourcebitmap.Height), 
                                                     new PointF(Sourcebitmap.Width, Sourcebitmap.Height) };
 
             this.RotatePoints(RotatePoints, new PointF(Sourcebitmap.Width / 2f, Sourcebitmap.Height / 2f), RotateAngle);
@@ -468,8 +466,8 @@ namespace GraphicDisplay_SetupTool
 
                 System.Drawing.Drawing2D.Matrix mtx = new System.Drawing.Drawing2D.Matrix();
 
-                mtx.RotateAt((float)RotateAngle, new PointF(Sourcebitmap.Width / 2f, Sourcebitmap.Height / 2f));
-                mtx.Translate((float)-rect.Left, (float)-rect.Top, MatrixOrder.Append);
+                mtx.RotateAt(RotateAngle, new PointF(Sourcebitmap.Width / 2f, Sourcebitmap.Height / 2f));
+                mtx.Translate(-rect.Left, -rect.Top, MatrixOrder.Append);
 
                 G.Transform = mtx;
                 G.DrawImage(Sourcebitmap, 0, 0);
@@ -490,8 +488,7 @@ namespace GraphicDisplay_SetupTool
         {
             double StandardAngle = DegreeToRadian(DegreeAngle);
 
-            PointF resultPoint;
-            resultPoint = new PointF();
+            PointF resultPoint = new PointF();
 
             double xOffSet = ThisPoint.X - Origin.X;
             double yOffSet = ThisPoint.Y - Origin.Y;
@@ -536,12 +533,12 @@ namespace GraphicDisplay_SetupTool
                 }
             }
 
-            return (new RectangleF(left_max, top_max, (float)Math.Abs(right_max - left_max), (float)Math.Abs(bottom_max - top_max)));
+            return (new RectangleF(left_max, top_max, Math.Abs(right_max - left_max), Math.Abs(bottom_max - top_max)));
         }
 
         private double DegreeToRadian(double angle)
         {
-            return (double)(((Math.PI) * angle) / 180.0);
+            return ((Math.PI) * angle) / 180.0;
         }
 
         private void btnRotate90_Click(object sender, EventArgs e)
@@ -1195,7 +1192,7 @@ namespace GraphicDisplay_SetupTool
                 for (int y = 0; y < btmTempImage.Height; y++)
                 {
                     p = btmTempImage.GetPixel(x, y);
-                    btmTempImage.SetPixel(x, y, Color.FromArgb((int)Gamma[p.R], (int)Gamma[p.G], (int)Gamma[p.B]));
+                    btmTempImage.SetPixel(x, y, Color.FromArgb(Gamma[p.R], Gamma[p.G], Gamma[p.B]));
                 }
                 ImageProcessingProgressBar.Value += 1;
             }
@@ -1734,8 +1731,7 @@ namespace GraphicDisplay_SetupTool
             {
                 int ResizeZoomFactorForThumbnailImage = ProcessingPreviewBox.Size.Width * ZoomFactorForThumbnailImage;
 
-                Image imageOrigin = CurrentBitmap;
-                Image imageThumbnail = MainObject.GetThumbnailImage(imageOrigin, new Size(ResizeZoomFactorForThumbnailImage, ResizeZoomFactorForThumbnailImage));
+                Image imageThumbnail = MainObject.GetThumbnailImage(CurrentBitmap, new Size(ResizeZoomFactorForThumbnailImage, ResizeZoomFactorForThumbnailImage));
 
                 int ZoomImageWidth = imageThumbnail.Width;
                 int ZoomImageHeight = imageThumbnail.Height;
@@ -1917,7 +1913,7 @@ namespace GraphicDisplay_SetupTool
             }
             else if (MouseDownPointX > CurrentBitmap.Width)
             {
-                MouseDownPointX = (float)CurrentBitmap.Width;
+                MouseDownPointX = CurrentBitmap.Width;
             }
 
             float MouseDownPointY = ((float)e.Y - (float)yOffset) * Ratio;
@@ -1927,7 +1923,7 @@ namespace GraphicDisplay_SetupTool
             }
             else if (MouseDownPointY > CurrentBitmap.Height)
             {
-                MouseDownPointY = (float)CurrentBitmap.Height;
+                MouseDownPointY = CurrentBitmap.Height;
             }
 
             xPixel = (int)MouseDownPointX;
