@@ -411,12 +411,12 @@ namespace GraphicDisplay_SetupTool
 
         private void ProcessBitmapWithColorMatrix(ColorMatrix colorMatrix)
         {
-            Bitmap btmSourceImage = new Bitmap(CurrentBitmap.Width, CurrentBitmap.Height);
+            Bitmap btmResultImage = new Bitmap(CurrentBitmap.Width, CurrentBitmap.Height);
 
             ImageAttributes attributes = new ImageAttributes();
             attributes.SetColorMatrix(colorMatrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
 
-            Graphics g = Graphics.FromImage(btmSourceImage);
+            Graphics g = Graphics.FromImage(btmResultImage);
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
             if (IsSelectedCropArea && chkWithinCropAreaOnly.Checked)
@@ -427,7 +427,7 @@ namespace GraphicDisplay_SetupTool
                 Rectangle DestRect = new Rectangle(CropAreaStartX, CropAreaStartY, CropAreaWidth, CropAreaHeight);
                 g.DrawImage(CurrentBitmap, DestRect, CropAreaStartX, CropAreaStartY, CropAreaWidth, CropAreaHeight, GraphicsUnit.Pixel, attributes);
 
-                CurrentBitmap = (Bitmap)btmSourceImage.Clone();
+                CurrentBitmap = (Bitmap)btmResultImage.Clone();
                 this.PushBitmapToStack(CurrentBitmap);
 
                 this.PreviewProcessingImage(3, Color.Yellow, CropAreaStartX, CropAreaStartY, CropAreaWidth, CropAreaHeight);
@@ -437,14 +437,14 @@ namespace GraphicDisplay_SetupTool
                 g.DrawImage(CurrentBitmap, new Rectangle(0, 0, CurrentBitmap.Width, CurrentBitmap.Height),
                                             0, 0, CurrentBitmap.Width, CurrentBitmap.Height, GraphicsUnit.Pixel, attributes);
 
-                CurrentBitmap = (Bitmap)btmSourceImage.Clone();
+                CurrentBitmap = (Bitmap)btmResultImage.Clone();
                 this.PushBitmapToStack(CurrentBitmap);
 
                 this.PreviewProcessingImage();
             }
             g.Dispose();
             attributes.Dispose();
-            btmSourceImage.Dispose();
+            btmResultImage.Dispose();
         }
 
         private Bitmap RotateImage(Bitmap Sourcebitmap, float RotateAngle)
@@ -1572,8 +1572,8 @@ namespace GraphicDisplay_SetupTool
             Color Color1 = Color.FromName(ColorName1);
             Color Color2 = Color.FromName(ColorName2);
 
-            SizeF fontSize = grphs.MeasureString(Text, font, Int32.MaxValue);
-            Rectangle textRectangle = new Rectangle(0, 0, (int)fontSize.Width, (int)fontSize.Height);
+            SizeF textSize = grphs.MeasureString(Text, font, Int32.MaxValue);
+            Rectangle textRectangle = new Rectangle(0, 0, (int)textSize.Width, (int)textSize.Height);
 
             LinearGradientBrush linearGradientBrush = new LinearGradientBrush(textRectangle, Color1, Color2, TextGradient);
 
@@ -1596,17 +1596,17 @@ namespace GraphicDisplay_SetupTool
             ColorMatrix colorMatrix = new ColorMatrix(CurrentColorMatrixArray);
             colorMatrix.Matrix33 = Opacity / 255.0f;
 
-            Bitmap btmSourceImage2 = new Bitmap(textImage.Width, textImage.Height);
+            Bitmap btmTranslucentText = new Bitmap(textImage.Width, textImage.Height);
 
             ImageAttributes attributes = new ImageAttributes();
             attributes.SetColorMatrix(colorMatrix);
 
-            Graphics grphs2 = Graphics.FromImage(btmSourceImage2);
-            grphs2.InterpolationMode = InterpolationMode.NearestNeighbor;
-            grphs2.DrawImage(textImage, new Rectangle(0, 0, textImage.Width, textImage.Height),
+            Graphics translucentGraphics = Graphics.FromImage(btmTranslucentText);
+            translucentGraphics.InterpolationMode = InterpolationMode.NearestNeighbor;
+            translucentGraphics.DrawImage(textImage, new Rectangle(0, 0, textImage.Width, textImage.Height),
                                         0, 0, textImage.Width, textImage.Height, GraphicsUnit.Pixel, attributes);
 
-            textImage = (Bitmap)btmSourceImage2.Clone();
+            textImage = (Bitmap)btmTranslucentText.Clone();
             textImage = RotateImage(textImage, OutputAngle);
 
             grphs.DrawImage(textImage, xPosition, yPosition);
