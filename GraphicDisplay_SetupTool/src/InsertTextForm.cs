@@ -136,7 +136,7 @@ namespace GraphicDisplay_SetupTool
             int yPos = -1;
             int fontSize = -1;
             int outputAngle = 0;
-            int colorTransparent = 255;
+            int opacity = 255;
 
             // 数値入力チェック
             try
@@ -161,8 +161,8 @@ namespace GraphicDisplay_SetupTool
                 {
                     outputAngle = (int)uint.Parse(comboOutputAngle.Text);
                 }
-                // The 0 to 255 opacity value is passed on as colour transparency.
-                colorTransparent = (int)numericColorOpacity.Value;
+                // The 0 to 255 opacity value is passed on as it is.
+                opacity = (int)numericColorOpacity.Value;
             }
             catch (Exception)
             {
@@ -171,16 +171,16 @@ namespace GraphicDisplay_SetupTool
             }
 
             // コンボボックスから選択したグラデーションスタイルを取り出す
-            LinearGradientMode selectedConvertType = LinearGradientMode.Vertical;
+            LinearGradientMode selectedGradientMode = LinearGradientMode.Vertical;
             if (chkColorGradient.Checked)
             {
                 // Matches on the text, so any other entry, including "Vertical", leaves Vertical.
                 if (comboGradientStyle.Text == "BackwardDiagonal")
-                    selectedConvertType = LinearGradientMode.BackwardDiagonal;
+                    selectedGradientMode = LinearGradientMode.BackwardDiagonal;
                 else if (comboGradientStyle.Text == "ForwardDiagonal")
-                    selectedConvertType = LinearGradientMode.ForwardDiagonal;
+                    selectedGradientMode = LinearGradientMode.ForwardDiagonal;
                 else if (comboGradientStyle.Text == "Horizontal")
-                    selectedConvertType = LinearGradientMode.Horizontal;
+                    selectedGradientMode = LinearGradientMode.Horizontal;
             }
 
             // コンボボックスから選択した文字スタイルを生成
@@ -206,14 +206,14 @@ namespace GraphicDisplay_SetupTool
             {
                 // グラデーションを使用しない場合(1色のみ)
                 CallerObject.InsertTextString(ref CurrentBitmap, xPos, yPos, tbxTextString.Text, comboSelectedFont.Text,
-                                              (float)fontSize, selectedFontStyle, comboFontColor1.Text, outputAngle, colorTransparent);
+                                              fontSize, selectedFontStyle, comboFontColor1.Text, outputAngle, opacity);
             }
             else
             {
                 // グラデーションを使用する場合
-                CallerObject.InsertTextString(ref CurrentBitmap, xPos, yPos, tbxTextString.Text, comboSelectedFont.Text, (float)fontSize,
-                                              selectedFontStyle, comboFontColor1.Text, comboFontColor2.Text, selectedConvertType,
-                                              outputAngle, colorTransparent);
+                CallerObject.InsertTextString(ref CurrentBitmap, xPos, yPos, tbxTextString.Text, comboSelectedFont.Text, fontSize,
+                                              selectedFontStyle, comboFontColor1.Text, comboFontColor2.Text, selectedGradientMode,
+                                              outputAngle, opacity);
             }
 
             // プレビュー表示
