@@ -225,15 +225,15 @@ namespace GraphicDisplay_SetupTool
             for (Int32 i = 0; i <= VerticalPositionTrackBar.Maximum; i++)
             {
                 VerticalLocationArray[i] = TargetPosition;
-                Single Multipler = ((Single)OriginalBitmap.Height - GeneratedBarcodeImage.Height) / (Single)VerticalPositionTrackBar.Maximum * (i + 1);
-                TargetPosition = (Int32)Multipler;
+                Single NextPosition = ((Single)OriginalBitmap.Height - GeneratedBarcodeImage.Height) / VerticalPositionTrackBar.Maximum * (i + 1);
+                TargetPosition = (Int32)NextPosition;
             }
             TargetPosition = 0;
             for (Int32 i = 0; i <= HorizontalPositionTrackBar.Maximum; i++)
             {
                 HorizontalLocationArray[i] = TargetPosition;
-                Single Multipler = ((Single)OriginalBitmap.Width - GeneratedBarcodeImage.Width) / (Single)HorizontalPositionTrackBar.Maximum * (i + 1);
-                TargetPosition = (Int32)Multipler;
+                Single NextPosition = ((Single)OriginalBitmap.Width - GeneratedBarcodeImage.Width) / HorizontalPositionTrackBar.Maximum * (i + 1);
+                TargetPosition = (Int32)NextPosition;
             }
 
             // Both sliders start at 8. Here the vertical index is Value itself, which matches the

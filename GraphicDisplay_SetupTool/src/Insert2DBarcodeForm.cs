@@ -380,20 +380,20 @@ namespace GraphicDisplay_SetupTool
       for (int i = 0; i <= this.VerticalPositionTrackBar.Maximum; i++)
       {
         this.VerticalLocationArray[i] = iPreviousValue;
-        float t = ((float)(this.OriginalBitmap.Height - this.GeneratedBarcodeImage.Height) /
+        float nextValue = ((float)(this.OriginalBitmap.Height - this.GeneratedBarcodeImage.Height) /
                   (float)this.VerticalPositionTrackBar.Maximum) * (float)(i + 1);
 
-        iPreviousValue = (int)t;
+        iPreviousValue = (int)nextValue;
       }
 
       iPreviousValue = 0;
       for (int i = 0; i <= this.HorizontalPositionTrackBar.Maximum; i++)
       {
         this.HorizontalLocationArray[i] = iPreviousValue;
-        float t = ((float)(this.OriginalBitmap.Width - this.GeneratedBarcodeImage.Width) /
+        float nextValue = ((float)(this.OriginalBitmap.Width - this.GeneratedBarcodeImage.Width) /
                   (float)this.HorizontalPositionTrackBar.Maximum) * (float)(i + 1);
 
-        iPreviousValue = (int)t;
+        iPreviousValue = (int)nextValue;
       }
 
       this.IsDoAnyChange = true;
@@ -454,20 +454,20 @@ namespace GraphicDisplay_SetupTool
       for (int i = 0; i <= this.VerticalPositionTrackBar.Maximum; i++)
       {
         this.VerticalLocationArray[i] = iPreviousValue;
-        float t = ((float)(OriginalBitmap.Height - GeneratedBarcodeImage.Height) /
+        float nextValue = ((float)(OriginalBitmap.Height - GeneratedBarcodeImage.Height) /
                   (float)this.VerticalPositionTrackBar.Maximum) * (float)(i + 1);
 
-        iPreviousValue = (int)t;
+        iPreviousValue = (int)nextValue;
       }
 
       iPreviousValue = 0;
       for (int i = 0; i <= this.HorizontalPositionTrackBar.Maximum; i++)
       {
         this.HorizontalLocationArray[i] = iPreviousValue;
-        float t = ((float)(OriginalBitmap.Width - GeneratedBarcodeImage.Width) /
+        float nextValue = ((float)(OriginalBitmap.Width - GeneratedBarcodeImage.Width) /
                   (float)this.HorizontalPositionTrackBar.Maximum) * (float)(i + 1);
 
-        iPreviousValue = (int)t;
+        iPreviousValue = (int)nextValue;
       }
 
       this.IsDoAnyChange = true;
@@ -517,20 +517,20 @@ namespace GraphicDisplay_SetupTool
       for (int i = 0; i <= this.VerticalPositionTrackBar.Maximum; i++)
       {
         this.VerticalLocationArray[i] = iPreviousValue;
-        float t = ((float)(OriginalBitmap.Height - GeneratedBarcodeImage.Height) /
+        float nextValue = ((float)(OriginalBitmap.Height - GeneratedBarcodeImage.Height) /
                   (float)this.VerticalPositionTrackBar.Maximum) * (float)(i + 1);
 
-        iPreviousValue = (int)t;
+        iPreviousValue = (int)nextValue;
       }
 
       iPreviousValue = 0;
       for (int i = 0; i <= this.HorizontalPositionTrackBar.Maximum; i++)
       {
         this.HorizontalLocationArray[i] = iPreviousValue;
-        float t = ((float)(OriginalBitmap.Width - GeneratedBarcodeImage.Width) /
+        float nextValue = ((float)(OriginalBitmap.Width - GeneratedBarcodeImage.Width) /
                   (float)this.HorizontalPositionTrackBar.Maximum) * (float)(i + 1);
 
-        iPreviousValue = (int)t;
+        iPreviousValue = (int)nextValue;
       }
 
       this.IsDoAnyChange = true;
