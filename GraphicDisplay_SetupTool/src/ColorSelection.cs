@@ -815,12 +815,12 @@ namespace GraphicDisplay_SetupTool
 			if (MainObject == null) return;
 			if (TargetObject == null) return;
 			if (sender == null) return;
-			Button Owner = (Button)sender;
-			TargetObject.BackColor = Owner.BackColor;
-			if (TargetTextR != null) TargetTextR.Text = Owner.BackColor.R.ToString();
-			if (TargetTextG != null) TargetTextG.Text = Owner.BackColor.G.ToString();
-			if (TargetTextB != null) TargetTextB.Text = Owner.BackColor.B.ToString();
-			label1.Text = Owner.BackColor.ToString();
+			Button ColorButton = (Button)sender;
+			TargetObject.BackColor = ColorButton.BackColor;
+			if (TargetTextR != null) TargetTextR.Text = ColorButton.BackColor.R.ToString();
+			if (TargetTextG != null) TargetTextG.Text = ColorButton.BackColor.G.ToString();
+			if (TargetTextB != null) TargetTextB.Text = ColorButton.BackColor.B.ToString();
+			label1.Text = ColorButton.BackColor.ToString();
 		}
 	}
 }
