@@ -53,7 +53,7 @@ namespace GraphicDisplay_SetupTool
         private int ZoomFactorForThumbnailImage = 0;
         private bool IsSelectedCropArea = false;
         private bool IsMouseSelectionCropArea = false;
-        private static float[][] CurrentColorMatrixArray = new float[][] { new float[] { 1, 0, 0, 0, 0 },
+        private static float[][] IdentityColorMatrixArray = new float[][] { new float[] { 1, 0, 0, 0, 0 },
                                                                            new float[] { 0, 1, 0, 0, 0 },
                                                                            new float[] { 0, 0, 1, 0, 0 },
                                                                            new float[] { 0, 0, 0, 1, 0 },
@@ -815,7 +815,7 @@ namespace GraphicDisplay_SetupTool
 
         private void btnSepiaTone_Click(object sender, EventArgs e)
         {
-            ColorMatrix colorMatrix = new ColorMatrix(CurrentColorMatrixArray);
+            ColorMatrix colorMatrix = new ColorMatrix(IdentityColorMatrixArray);
             colorMatrix.Matrix00 = 0.393f;  colorMatrix.Matrix01 = 0.349f;  colorMatrix.Matrix02 = 0.272f;
             colorMatrix.Matrix10 = 0.769f;  colorMatrix.Matrix11 = 0.686f;  colorMatrix.Matrix12 = 0.534f;
             colorMatrix.Matrix20 = 0.189f;  colorMatrix.Matrix21 = 0.168f;  colorMatrix.Matrix22 = 0.131f;
@@ -1593,7 +1593,7 @@ namespace GraphicDisplay_SetupTool
                 Opacity = 255;
             }
 
-            ColorMatrix colorMatrix = new ColorMatrix(CurrentColorMatrixArray);
+            ColorMatrix colorMatrix = new ColorMatrix(IdentityColorMatrixArray);
             colorMatrix.Matrix33 = Opacity / 255.0f;
 
             Bitmap btmTranslucentText = new Bitmap(textImage.Width, textImage.Height);
