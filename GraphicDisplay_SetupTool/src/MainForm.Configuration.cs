@@ -141,7 +141,7 @@ namespace GraphicDisplay_SetupTool
         private void btnLoadProjectFile_Click(object sender, EventArgs e)
         {
             OpenFileDialog.Filter = "XML File (*.xml)|*.xml";
-            OpenFileDialog.FileName = Application.StartupPath + "\\Default.xml";
+            OpenFileDialog.FileName = Application.StartupPath + "\\" + ApplicationDefaultProjectFileName;
             OpenFileDialog.Multiselect = false;
             if (((true == chkApplicationAutomaticMode.Checked) && (null == sender))
              || (DialogResult.OK == OpenFileDialog.ShowDialog()))
@@ -195,7 +195,7 @@ namespace GraphicDisplay_SetupTool
         }
         private void SelectDefaultProjectFileName()
         {
-            DisplayProjectFileName = Application.StartupPath + "\\Default.xml";
+            DisplayProjectFileName = Application.StartupPath + "\\" + ApplicationDefaultProjectFileName;
         }
         private void btnCreateNewProject_Click(object sender, EventArgs e)
         {
@@ -259,21 +259,21 @@ namespace GraphicDisplay_SetupTool
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.BG_COLOR_R, 0);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.BG_COLOR_G, 0);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.BG_COLOR_B, 128);
-                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_SIZE_W, 800);
+                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_SIZE_W, DEFAULT_PD_SIZE_WIDTH);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_SIZE_H, DEFAULT_PD_SIZE_HEIGHT);
-                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_POS_X, 0);
-                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_POS_Y, 0);
+                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_POS_X, DEFAULT_PD_POSITION_X);
+                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_POS_Y, DEFAULT_PD_POSITION_Y);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_COLOR_R, 0);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_COLOR_G, 0);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_COLOR_B, 128);
-                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_LINE_COUNT, 2);
+                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_LINE_COUNT, DEFAULT_PD_HALFSIZE_LINE_COUNT);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PD_CHAR_COUNT, DEFAULT_PD_CHAR_COUNT);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.FONT_SIZE, DEFAULT_PD_FONT_SIZE);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.FONT_COLOR_R, COLOR_DEEP_MAXIMUM);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.FONT_COLOR_G, COLOR_DEEP_MAXIMUM);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.FONT_COLOR_B, COLOR_DEEP_MAXIMUM);
                 EnumDisplayCommand EnumLineFontColorR, EnumLineFontColorG, EnumLineFontColorB;
-                for (int i = 1; i <= 12; i++)
+                for (int i = 1; i <= DEVICE_LINE_COUNT_MAX; i++)
                 {
                     SearchLineFontColorEnums(i, out EnumLineFontColorR, out EnumLineFontColorG, out EnumLineFontColorB);
                     UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumLineFontColorR, COLOR_DEEP_UNAVAILABLE);
@@ -283,7 +283,7 @@ namespace GraphicDisplay_SetupTool
                 numericCurrentLineFontNumber.Value = 1;
 
                 EnumDisplayCommand EnumLineBackgroundColorR, EnumLineBackgroundColorG, EnumLineBackgroundColorB;
-                for (int i = 1; i <= 12; i++)
+                for (int i = 1; i <= DEVICE_LINE_COUNT_MAX; i++)
                 {
                     SearchLineBackgroundColorEnums(i, out EnumLineBackgroundColorR, out EnumLineBackgroundColorG, out EnumLineBackgroundColorB);
                     UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumLineBackgroundColorR, COLOR_DEEP_UNAVAILABLE);
@@ -295,10 +295,10 @@ namespace GraphicDisplay_SetupTool
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.DEFAULT_PICTURE_FILE, "LOGO.JPG");
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PICTURE_DISPLAY_MODE, 0);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PICTURE_RUNNING_MODE, 0);
-                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PICTURE_RUNNING_PERIOD, 10);
+                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.PICTURE_RUNNING_PERIOD, DEFAULT_PICTURE_RUNNING_PERIOD);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_MODE, 0);
-                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_TIME, 0);
-                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_PERIOD, 10);
+                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_TIME, DEFAULT_SCREENSAVER_TIMER);
+                UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_PERIOD, DEFAULT_SCREENSAVER_RUNNING_PERIOD);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_DISPLAY_MODE, 0);
                 UpdateDisplayCommandItem(DisplayCommandIndex++, (int)EnumDisplayCommand.CHINESEFONT, 0);
             }
@@ -311,21 +311,21 @@ namespace GraphicDisplay_SetupTool
                 UpdateDisplayCommandItem(EnumDisplayCommand.BG_COLOR_R, -1, 0);
                 UpdateDisplayCommandItem(EnumDisplayCommand.BG_COLOR_G, -1, 0);
                 UpdateDisplayCommandItem(EnumDisplayCommand.BG_COLOR_B, -1, 128);
-                UpdateDisplayCommandItem(EnumDisplayCommand.PD_SIZE_W, -1, 800);
+                UpdateDisplayCommandItem(EnumDisplayCommand.PD_SIZE_W, -1, DEFAULT_PD_SIZE_WIDTH);
                 UpdateDisplayCommandItem(EnumDisplayCommand.PD_SIZE_H, -1, DEFAULT_PD_SIZE_HEIGHT);
-                UpdateDisplayCommandItem(EnumDisplayCommand.PD_POS_X, -1, 0);
-                UpdateDisplayCommandItem(EnumDisplayCommand.PD_POS_Y, -1, 0);
+                UpdateDisplayCommandItem(EnumDisplayCommand.PD_POS_X, -1, DEFAULT_PD_POSITION_X);
+                UpdateDisplayCommandItem(EnumDisplayCommand.PD_POS_Y, -1, DEFAULT_PD_POSITION_Y);
                 UpdateDisplayCommandItem(EnumDisplayCommand.PD_COLOR_R, -1, 0);
                 UpdateDisplayCommandItem(EnumDisplayCommand.PD_COLOR_G, -1, 0);
                 UpdateDisplayCommandItem(EnumDisplayCommand.PD_COLOR_B, -1, 128);
-                UpdateDisplayCommandItem(EnumDisplayCommand.PD_LINE_COUNT, -1, 2);
+                UpdateDisplayCommandItem(EnumDisplayCommand.PD_LINE_COUNT, -1, DEFAULT_PD_HALFSIZE_LINE_COUNT);
                 UpdateDisplayCommandItem(EnumDisplayCommand.PD_CHAR_COUNT, -1, DEFAULT_PD_CHAR_COUNT);
                 UpdateDisplayCommandItem(EnumDisplayCommand.FONT_SIZE, -1, DEFAULT_PD_FONT_SIZE);
                 UpdateDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_R, -1, COLOR_DEEP_MAXIMUM);
                 UpdateDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_G, -1, COLOR_DEEP_MAXIMUM);
                 UpdateDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_B, -1, COLOR_DEEP_MAXIMUM);
                 EnumDisplayCommand EnumLineFontColorR, EnumLineFontColorG, EnumLineFontColorB;
-                for (int i = 1; i <= 12; i++)
+                for (int i = 1; i <= DEVICE_LINE_COUNT_MAX; i++)
                 {
                     SearchLineFontColorEnums(i, out EnumLineFontColorR, out EnumLineFontColorG, out EnumLineFontColorB);
                     UpdateDisplayCommandItem(EnumLineFontColorR, -1, COLOR_DEEP_UNAVAILABLE);
@@ -335,7 +335,7 @@ namespace GraphicDisplay_SetupTool
                 numericCurrentLineFontNumber.Value = 1;
 
                 EnumDisplayCommand EnumLineBackgroundColorR, EnumLineBackgroundColorG, EnumLineBackgroundColorB;
-                for (int i = 1; i <= 12; i++)
+                for (int i = 1; i <= DEVICE_LINE_COUNT_MAX; i++)
                 {
                     SearchLineBackgroundColorEnums(i, out EnumLineBackgroundColorR, out EnumLineBackgroundColorG, out EnumLineBackgroundColorB);
                     UpdateDisplayCommandItem(EnumLineBackgroundColorR, -1, COLOR_DEEP_UNAVAILABLE);
@@ -347,10 +347,10 @@ namespace GraphicDisplay_SetupTool
                 UpdateDisplayCommandItem(EnumDisplayCommand.DEFAULT_PICTURE_FILE, -1, "LOGO.JPG");
                 UpdateDisplayCommandItem(EnumDisplayCommand.PICTURE_DISPLAY_MODE, -1, 0);
                 UpdateDisplayCommandItem(EnumDisplayCommand.PICTURE_RUNNING_MODE, -1, 0);
-                UpdateDisplayCommandItem(EnumDisplayCommand.PICTURE_RUNNING_PERIOD, -1, 10);
+                UpdateDisplayCommandItem(EnumDisplayCommand.PICTURE_RUNNING_PERIOD, -1, DEFAULT_PICTURE_RUNNING_PERIOD);
                 UpdateDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_MODE, -1, 0);
-                UpdateDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_TIME, -1, 0);
-                UpdateDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_PERIOD, -1, 10);
+                UpdateDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_TIME, -1, DEFAULT_SCREENSAVER_TIMER);
+                UpdateDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_PERIOD, -1, DEFAULT_SCREENSAVER_RUNNING_PERIOD);
                 UpdateDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_DISPLAY_MODE, -1, 0);
                 UpdateDisplayCommandItem(EnumDisplayCommand.CHINESEFONT, -1, 0);
             }

@@ -89,14 +89,14 @@ namespace GraphicDisplay_SetupTool
                 {
                     for (int i = 0; i < s.Length; i++)
                     {
-                        if (CharacterArray[i] == '€')
+                        if (CharacterArray[i] == EURO_DOLLAR_SIGN_UNICODE)
                         {
                             EuroList.Add(i);
                         }
                     }
                     if (EuroList.Count > 0)
                     {
-                        s = s.Replace('€'.ToString(), "");
+                        s = s.Replace(EURO_DOLLAR_SIGN_UNICODE.ToString(), "");
                     }
                 }
 
@@ -113,7 +113,7 @@ namespace GraphicDisplay_SetupTool
                     }
                     for (int i = 0; i < EuroList.Count; i++)
                     {
-                        MergedList.Insert(EuroList[i], 0xD5);
+                        MergedList.Insert(EuroList[i], EURO_DOLLAR_SIGN_CP858);
                     }
                     ReturnBytes = new byte[MergedList.Count];
                     for (int i = 0; i < MergedList.Count; i++)
@@ -344,12 +344,12 @@ namespace GraphicDisplay_SetupTool
         {
             if (RS232ReceiveBufferLength > 0)
             {
-                if (RS232ReceiveBuffer[RS232ReceiveBufferLength - 1] == 0x00)
+                if (RS232ReceiveBuffer[RS232ReceiveBufferLength - 1] == ASCII_NULL)
                 {
                     IsDisplayDeviceAnswered = true;
                     IsReceivedAcknowledge = true;
                 }
-                else if (RS232ReceiveBuffer[RS232ReceiveBufferLength - 1] == 0x06)
+                else if (RS232ReceiveBuffer[RS232ReceiveBufferLength - 1] == XMODEM_PROTOCOL_ACK)
                 {
                     IsDisplayDeviceAnswered = true;
                     IsReceivedAcknowledge = true;
@@ -358,7 +358,7 @@ namespace GraphicDisplay_SetupTool
                         IsReadyForNextPacket = true;
                     }
                 }
-                else if (RS232ReceiveBuffer[RS232ReceiveBufferLength - 1] == 0x15)
+                else if (RS232ReceiveBuffer[RS232ReceiveBufferLength - 1] == XMODEM_PROTOCOL_NAK)
                 {
                     IsDisplayDeviceAnswered = true;
                     IsReadyForNextPacket = false;  // resend again
@@ -368,7 +368,7 @@ namespace GraphicDisplay_SetupTool
                         IsReadyForNextPacket = true;  // resend again
                     }
                 }
-                else if (RS232ReceiveBufferLength == 1 && RS232ReceiveBuffer[0] == 0x43)
+                else if (RS232ReceiveBufferLength == 1 && RS232ReceiveBuffer[0] == XMODEM_PROTOCOL_WAITING)
                 {
                     IsDisplayDeviceAnswered = true;
                     IsReceivedAcknowledge = true;
@@ -494,12 +494,12 @@ namespace GraphicDisplay_SetupTool
             Byte[] ImageFileNameArray = UnicodeStringToByteArray(ImageName , false);
             RS232SendBufferLength = 0;
             RS232SendBuffer[RS232SendBufferLength++] = 0x1F;
-            if (ImageKind == 0x03) RS232SendBuffer[RS232SendBufferLength++] = 0x79;
-            else if (ImageKind == 0x00) RS232SendBuffer[RS232SendBufferLength++] = 0x7D;
-            else if (ImageKind == 0x01) RS232SendBuffer[RS232SendBufferLength++] = 0x8D;
+            if (ImageKind == IMAGE_KIND_DEFAULT) RS232SendBuffer[RS232SendBufferLength++] = 0x79;
+            else if (ImageKind == IMAGE_KIND_POSTER) RS232SendBuffer[RS232SendBufferLength++] = 0x7D;
+            else if (ImageKind == IMAGE_KIND_FULLSCREEN) RS232SendBuffer[RS232SendBufferLength++] = 0x8D;
             else return;
             RS232SendBuffer[RS232SendBufferLength++] = 0x00;
-            if (ImageKind != 0x03)
+            if (ImageKind != IMAGE_KIND_DEFAULT)
             {
                 for (int Index = 0; Index < ImageFileNameArray.Length; Index++)
                 {
@@ -533,7 +533,7 @@ namespace GraphicDisplay_SetupTool
         {
             if (!ConnectedComPort.IsOpen) return;
             RS232SendBuffer[0] = 0x1F;
-            if (ImageKind == 0x00) RS232SendBuffer[1] = 0x77;
+            if (ImageKind == IMAGE_KIND_POSTER) RS232SendBuffer[1] = 0x77;
             else RS232SendBuffer[1] = 0x87;
             RS232SendBufferLength = 2;
             SendDeviceCommand(EnumDeviceCommand.DeleteAllDeviceImages, CallBackFunction, CallBackTimeout);
@@ -569,7 +569,7 @@ namespace GraphicDisplay_SetupTool
             TransferFunctionCallBack = null;
             if (DeviceCommandResultArray[(int)EnumDeviceCommand.GetAllDisplayCommandItems] == EnumTransferDoneResult.Completed)
             {
-                if (RS232ReceiveBuffer[0] == 0x3E)
+                if (RS232ReceiveBuffer[0] == INPUT_INDICATOR_SYMBOL)
                 {
                     String DeviceDataString = System.Text.Encoding.Default.GetString(RS232ReceiveBuffer, 1, RS232ReceiveBufferLength - 2);
                     if (UpdateAllDisplayCommandFromDevice(DeviceDataString))

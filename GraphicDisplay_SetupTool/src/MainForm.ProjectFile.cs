@@ -261,7 +261,7 @@ namespace GraphicDisplay_SetupTool
             {
                 // does not have following parameters in config file, so set it as default setting
                 UpdateDisplayCommandItem(SettingItemIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_MODE, 0);
-                UpdateDisplayCommandItem(SettingItemIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_PERIOD, 10);
+                UpdateDisplayCommandItem(SettingItemIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_PERIOD, DEFAULT_SCREENSAVER_RUNNING_PERIOD);
                 UpdateDisplayCommandItem(SettingItemIndex++, (int)EnumDisplayCommand.SCREEN_SAVER_DISPLAY_MODE, 0);
             }
             else
@@ -427,7 +427,7 @@ namespace GraphicDisplay_SetupTool
             WriterStream = new XmlTextWriter(DisplayProjectFileName, System.Text.Encoding.UTF8);
             WriterStream.Formatting = Formatting.Indented;
             WriterStream.Indentation = 4;
-            WriterStream.IndentChar = ' ';
+            WriterStream.IndentChar = XML_INDENT_CHARACTER;
 
             WriterStream.WriteStartDocument();
 

@@ -72,7 +72,7 @@ namespace GraphicDisplay_SetupTool
 
                 textByteArray = UnicodeStringConvertToCodePage2(tbxMovingSignString.Text, codepage);
 
-                if (textByteArray == null || textByteArray.Length > 40)
+                if (textByteArray == null || textByteArray.Length > DEVICE_MOVING_SIGN_MAX)
                 {
                     IsSuccessful = false;
                 }
@@ -531,7 +531,7 @@ namespace GraphicDisplay_SetupTool
                 if (FindDisplayCommandItem(Type_B, ref TempColor, ref TempIndex))
                     Value_B = TempIndex;
 
-                if (Value_R >= 0 && Value_R <= 255 && Value_G >= 0 && Value_G <= 255 && Value_B >= 0 && Value_B <= 255)
+                if (Value_R >= 0 && Value_R <= COLOR_DEEP_MAXIMUM && Value_G >= 0 && Value_G <= COLOR_DEEP_MAXIMUM && Value_B >= 0 && Value_B <= COLOR_DEEP_MAXIMUM)
                 {
                     IsMissValue = false;
                 }
@@ -564,7 +564,7 @@ namespace GraphicDisplay_SetupTool
                 if (FindDisplayCommandItem(Type_B, ref TempColor, ref TempIndex))
                     Value_B = TempIndex;
 
-                if (Value_R >= 0 && Value_R <= 255 && Value_G >= 0 && Value_G <= 255 && Value_B >= 0 && Value_B <= 255)
+                if (Value_R >= 0 && Value_R <= COLOR_DEEP_MAXIMUM && Value_G >= 0 && Value_G <= COLOR_DEEP_MAXIMUM && Value_B >= 0 && Value_B <= COLOR_DEEP_MAXIMUM)
                 {
                     IsMissValue = false;
                 }

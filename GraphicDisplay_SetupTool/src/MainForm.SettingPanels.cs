@@ -20,57 +20,57 @@ namespace GraphicDisplay_SetupTool
         {
             switch (comboTextDisplaySizeMode.SelectedIndex)
             {
-                case 0: /// 全画面を利用する【4x20】
+                case (int)EnumTextDisplaySizeMode.Full_PD_Size: /// 全画面を利用する【4x20】
                     {
-                        this.tbxPDAreaWidth.Text = 800.ToString();
+                        this.tbxPDAreaWidth.Text = DEFAULT_PD_SIZE_WIDTH.ToString();
                         this.tbxPDAreaHeight.Text = DEVICE_RESOLUTION_HEIGHT.ToString();
                         this.tbxPDAreaPositionX.Text = 0.ToString();
                         this.tbxPDAreaPositionY.Text = 0.ToString();
-                        numericLineCount.Value = 4;  // 4行
+                        numericLineCount.Value = DEFAULT_PD_FULLSIZE_LINE_COUNT;  // 4行
                         numericCharCount.Value = DEFAULT_PD_CHAR_COUNT; // 1行20文字
                         break;
                     }
 
-                case 1: /// 上半分を【2x20】
+                case (int)EnumTextDisplaySizeMode.Half_PD_Size_Top: /// 上半分を【2x20】
                     {
-                        this.tbxPDAreaWidth.Text = 800.ToString();
+                        this.tbxPDAreaWidth.Text = DEFAULT_PD_SIZE_WIDTH.ToString();
                         this.tbxPDAreaHeight.Text = MainForm.DEFAULT_PD_SIZE_HEIGHT.ToString();
                         this.tbxPDAreaPositionX.Text = 0.ToString();
                         this.tbxPDAreaPositionY.Text = 0.ToString();
-                        numericLineCount.Value = 2;  // 2行
+                        numericLineCount.Value = DEFAULT_PD_HALFSIZE_LINE_COUNT;  // 2行
                         numericCharCount.Value = DEFAULT_PD_CHAR_COUNT; // 1行20文字
                         break;
                     }
 
-                case 2: /// 下半分を【2x20】
+                case (int)EnumTextDisplaySizeMode.Half_PD_Size_Down: /// 下半分を【2x20】
                     {
-                        this.tbxPDAreaWidth.Text = 800.ToString();
+                        this.tbxPDAreaWidth.Text = DEFAULT_PD_SIZE_WIDTH.ToString();
                         this.tbxPDAreaHeight.Text = MainForm.DEFAULT_PD_SIZE_HEIGHT.ToString();
                         this.tbxPDAreaPositionX.Text = 0.ToString();
                         this.tbxPDAreaPositionY.Text = MainForm.DEFAULT_PD_SIZE_HEIGHT.ToString();
-                        numericLineCount.Value = 2;  // 2行
+                        numericLineCount.Value = DEFAULT_PD_HALFSIZE_LINE_COUNT;  // 2行
                         numericCharCount.Value = DEFAULT_PD_CHAR_COUNT; // 1行20文字
                         break;
                     }
 
-                case 3: /// 右半分を【4x10】
+                case (int)EnumTextDisplaySizeMode.Half_PD_Size_Right: /// 右半分を【4x10】
                     {
                         this.tbxPDAreaWidth.Text = 400.ToString();
                         this.tbxPDAreaHeight.Text = MainForm.DEVICE_RESOLUTION_HEIGHT.ToString();
                         this.tbxPDAreaPositionX.Text = 400.ToString();
                         this.tbxPDAreaPositionY.Text = 0.ToString();
-                        numericLineCount.Value = 4;  // 4行
+                        numericLineCount.Value = DEFAULT_PD_FULLSIZE_LINE_COUNT;  // 4行
                         numericCharCount.Value = 10; // 1行10文字
                         break;
                     }
 
-                case 4: /// 左半分を【4x10】
+                case (int)EnumTextDisplaySizeMode.Half_PD_Size_Left: /// 左半分を【4x10】
                     {
                         this.tbxPDAreaWidth.Text = 400.ToString();
                         this.tbxPDAreaHeight.Text = MainForm.DEVICE_RESOLUTION_HEIGHT.ToString();
                         this.tbxPDAreaPositionX.Text = 0.ToString();
                         this.tbxPDAreaPositionY.Text = 0.ToString();
-                        numericLineCount.Value = 4;  // 4行
+                        numericLineCount.Value = DEFAULT_PD_FULLSIZE_LINE_COUNT;  // 4行
                         numericCharCount.Value = 10; // 1行10文字
                         break;
                     }
@@ -286,9 +286,9 @@ namespace GraphicDisplay_SetupTool
                     if (R >= 0 && R <= COLOR_DEEP_MAXIMUM && G >= 0 && G <= COLOR_DEEP_MAXIMUM && B >= 0 && B <= COLOR_DEEP_MAXIMUM)
                     {
                         this.btnBackgroundColor.BackColor = Color.FromArgb(R, G, B);
-                        UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_R, 5, R);
-                        UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_G, 6, G);
-                        UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_B, 7, B);
+                        UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_R, (int)MainForm.EnumDisplayCommand.BG_COLOR_R, R);
+                        UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_G, (int)MainForm.EnumDisplayCommand.BG_COLOR_G, G);
+                        UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_B, (int)MainForm.EnumDisplayCommand.BG_COLOR_B, B);
                         return;
                     }
                 }
@@ -492,7 +492,7 @@ namespace GraphicDisplay_SetupTool
                 ValueHeight = int.Parse(this.tbxPDAreaHeight.Text);
                 ValuePositionX = int.Parse(this.tbxPDAreaPositionX.Text);
                 ValuePositionY = int.Parse(this.tbxPDAreaPositionY.Text);
-                if ((ValuePositionX + Value) > 800)
+                if ((ValuePositionX + Value) > MainForm.DEVICE_RESOLUTION_WIDTH)
                 {
                     Description = "DisplayAreaWidth or DisplayAreaPositionX is wrong value.";
                     Caption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);

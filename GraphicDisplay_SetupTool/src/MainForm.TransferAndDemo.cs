@@ -143,7 +143,7 @@ namespace GraphicDisplay_SetupTool
                     UInt16 uCRCResult = 0;
                     int transferLength = 0;
                     transferLength = XMODEM_PACKET_LENGTH;
-                    if ((DownloadFileInformation.Length - CurrentBinaryPosition) < (long)1024)
+                    if ((DownloadFileInformation.Length - CurrentBinaryPosition) < XMODEM_PACKET_LENGTH)
                     {
                         transferLength = (int)(DownloadFileInformation.Length - CurrentBinaryPosition);
                     }
@@ -152,7 +152,7 @@ namespace GraphicDisplay_SetupTool
                      * 建立回傳封包
                      * **/
                     memset(RS232SendBuffer, 0, 1029);
-                    RS232SendBuffer[0] = 0x02;
+                    RS232SendBuffer[0] = XMODEM_PROTOCOL_STX;
                     RS232SendBuffer[1] = DownloadFrameSequence;
                     RS232SendBuffer[2] = (byte)(((int)COLOR_DEEP_MAXIMUM) - ((int)DownloadFrameSequence));
                     Array.Copy(DownloadFileCatchBuffer, CurrentBinaryPosition, RS232SendBuffer, 3, transferLength);
@@ -444,7 +444,7 @@ namespace GraphicDisplay_SetupTool
             if (DeviceCommandResultArray[(int)EnumDeviceCommand.GetFreeMemorySize] == EnumTransferDoneResult.Completed)
             {
                 DeviceCommandResultArray[(int)EnumDeviceCommand.GetFreeMemorySize] = EnumTransferDoneResult.AnalysisMessageError;
-                if (RS232ReceiveBuffer[0] == (byte)'>')
+                if (RS232ReceiveBuffer[0] == INPUT_INDICATOR_SYMBOL)
                 {
                     try
                     {

@@ -150,7 +150,7 @@ namespace GraphicDisplay_SetupTool
 
     private EnumDeviceCommand CurrentDeviceCommand = EnumDeviceCommand.None;
     private List<string> ImageNameStringsForCurrentAlbum = new List<string>();
-    private EnumTransferDoneResult[] DeviceCommandResultArray = new EnumTransferDoneResult[22];
+    private EnumTransferDoneResult[] DeviceCommandResultArray = new EnumTransferDoneResult[(int)EnumDeviceCommand.Maximum];
 
     #endregion
 
@@ -456,13 +456,13 @@ namespace GraphicDisplay_SetupTool
         }
       }
 
-      for (Int32 i = 0; i < 2; i++)
+      for (Int32 i = 0; i < (Int32)EnumImageDisplayMode.NotSupport; i++)
       {
         comboPictureScaleMode.Items.Add(((EnumImageDisplayMode)i).ToString());
         comboScreenSaverScaleMode.Items.Add(((EnumImageDisplayMode)i).ToString());
       }
 
-      for (Int32 i = 0; i < 5; i++)
+      for (Int32 i = 0; i < (Int32)EnumTextDisplaySizeMode.NotSupport; i++)
       {
         comboTextDisplaySizeMode.Items.Add(((EnumTextDisplaySizeMode)i).ToString());
       }
