@@ -608,7 +608,7 @@ namespace GraphicDisplay_SetupTool
         private void DeleteDefaultLogoCallBack()
         {
             TransferFunctionCallBack = null;
-            EnumTransferDoneResult doneResult = DeviceCommandResultArray[DEFAULT_PD_CHAR_COUNT];
+            EnumTransferDoneResult doneResult = DeviceCommandResultArray[(int)EnumDeviceCommand.DeleteDefaultImage];
 
             if ((doneResult == EnumTransferDoneResult.Completed) || (doneResult == EnumTransferDoneResult.FinalAnswerNAK))
             {

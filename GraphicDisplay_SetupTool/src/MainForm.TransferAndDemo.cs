@@ -383,7 +383,7 @@ namespace GraphicDisplay_SetupTool
 
                     FileTransferProgressBar.Value += ul_count;
 
-                    MyDelay(DEFAULT_PD_CHAR_COUNT);
+                    MyDelay(20);
 
                     if ((IsDisplayDeviceAnswered == true) && (IsReceivedAcknowledge == true))
                     {

@@ -448,7 +448,7 @@ namespace GraphicDisplay_SetupTool
         enumName = TextString; comboInternationalChar.Items.Add(enumName);
       }
 
-      for (Int32 i = 0; i < MainForm.COLOR_DEEP_UNAVAILABLE; i++)
+      for (Int32 i = 0; i < (Int32)EnumDeviceCodePage.Maximum; i++)
       {
         if (Enum.IsDefined(typeof(EnumDeviceCodePage), i))
         {
