@@ -143,7 +143,7 @@ namespace GraphicDisplay_SetupTool
 			}
 			else
 			{
-				UInt32 MixedColorResult = (UInt32)((((int)Color_R_Value << 16) + ((int)Color_G_Value << 8) + (int)Color_B_Value) & 0xFFFFFF);
+				UInt32 MixedColorResult = (UInt32)(((Color_R_Value << 16) + (Color_G_Value << 8) + Color_B_Value) & 0xFFFFFF);
 				Temp_String += MixedColorResult.ToString("X6") + "\r\n";
 			}
 
@@ -633,7 +633,7 @@ namespace GraphicDisplay_SetupTool
 			Result = FindDisplayCommandItem(EnumDisplayCommand.PD_LINE_COUNT, ref ItemIndex, ref ItemValue);
 			if (Result)
 			{
-				numericLineCount.Value = (decimal)ItemValue;
+				numericLineCount.Value = ItemValue;
 			}
 			
 			// 更新每列字數

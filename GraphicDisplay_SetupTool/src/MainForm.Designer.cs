@@ -12,7 +12,7 @@ namespace GraphicDisplay_SetupTool
     /// <summary>
     /// Main setup form for the Graphics Display Support
     /// </summary>
-    unsafe public partial class MainForm : Form
+    public partial class MainForm : Form
     {
         private void InitializeComponent()
         {

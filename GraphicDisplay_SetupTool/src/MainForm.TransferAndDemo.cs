@@ -100,9 +100,9 @@ namespace GraphicDisplay_SetupTool
                      * **/
                     if (CurrentDeviceCommand == EnumDeviceCommand.DownloadFirmwareXModemMode)
                     {
-                        if ((FirmwareTransferProgressBar.Maximum - FirmwareTransferProgressBar.Value) >= (int)XMODEM_PACKET_LENGTH)
+                        if ((FirmwareTransferProgressBar.Maximum - FirmwareTransferProgressBar.Value) >= XMODEM_PACKET_LENGTH)
                         {
-                            FirmwareTransferProgressBar.Value += (int)XMODEM_PACKET_LENGTH;
+                            FirmwareTransferProgressBar.Value += XMODEM_PACKET_LENGTH;
                         }
                         else
                         {
@@ -111,9 +111,9 @@ namespace GraphicDisplay_SetupTool
                     }
                     else
                     {
-                        if ((FileTransferProgressBar.Maximum - FileTransferProgressBar.Value) >= (int)XMODEM_PACKET_LENGTH)
+                        if ((FileTransferProgressBar.Maximum - FileTransferProgressBar.Value) >= XMODEM_PACKET_LENGTH)
                         {
-                            FileTransferProgressBar.Value += (int)XMODEM_PACKET_LENGTH;
+                            FileTransferProgressBar.Value += XMODEM_PACKET_LENGTH;
                         }
                         else
                         {
@@ -124,13 +124,13 @@ namespace GraphicDisplay_SetupTool
                     /*************
                      * 封包號碼增加序，最大號碼跳轉讀0
                      */
-                    if (DownloadFrameSequence == (int)COLOR_DEEP_MAXIMUM)
+                    if (DownloadFrameSequence == COLOR_DEEP_MAXIMUM)
                     {
-                        DownloadFrameSequence = (byte)0;
+                        DownloadFrameSequence = 0;
                     }
                     else
                     {
-                        DownloadFrameSequence = (byte)((int)DownloadFrameSequence + 1);
+                        DownloadFrameSequence = (byte)(DownloadFrameSequence + 1);
                     }
                 }
                 IsDisplayDeviceAnswered = false;
@@ -138,11 +138,10 @@ namespace GraphicDisplay_SetupTool
                 /*********
                  * 檢查額是否已到達檔案結尾，如果結尾則結束傳輸
                  * **/
-                if (((CurrentBinaryPosition < DownloadFileInformation.Length) && (IsReceivedAcknowledge == true)) == true)
+                if ((CurrentBinaryPosition < DownloadFileInformation.Length) && (IsReceivedAcknowledge == true))
                 {
                     UInt16 uCRCResult = 0;
-                    int transferLength = 0;
-                    transferLength = XMODEM_PACKET_LENGTH;
+                    int transferLength = XMODEM_PACKET_LENGTH;
                     if ((DownloadFileInformation.Length - CurrentBinaryPosition) < XMODEM_PACKET_LENGTH)
                     {
                         transferLength = (int)(DownloadFileInformation.Length - CurrentBinaryPosition);
@@ -154,7 +153,7 @@ namespace GraphicDisplay_SetupTool
                     memset(RS232SendBuffer, 0, 1029);
                     RS232SendBuffer[0] = XMODEM_PROTOCOL_STX;
                     RS232SendBuffer[1] = DownloadFrameSequence;
-                    RS232SendBuffer[2] = (byte)(((int)COLOR_DEEP_MAXIMUM) - ((int)DownloadFrameSequence));
+                    RS232SendBuffer[2] = (byte)(COLOR_DEEP_MAXIMUM - DownloadFrameSequence);
                     Array.Copy(DownloadFileCatchBuffer, CurrentBinaryPosition, RS232SendBuffer, 3, transferLength);
                     uCRCResult = this.ComputerCRC.CalcCRCITT(RS232SendBuffer, 3, XMODEM_PACKET_LENGTH);
                     byte[] crc16Bytes = BitConverter.GetBytes(uCRCResult);
@@ -448,7 +447,7 @@ namespace GraphicDisplay_SetupTool
                 {
                     try
                     {
-                        DeviceFreeMemorySize = UInt32.Parse(Encoding.Default.GetString(RS232ReceiveBuffer, 1, (int)((int)RS232ReceiveBufferLength - 2)));
+                        DeviceFreeMemorySize = UInt32.Parse(Encoding.Default.GetString(RS232ReceiveBuffer, 1, RS232ReceiveBufferLength - 2));
                         DeviceCommandResultArray[(int)EnumDeviceCommand.GetFreeMemorySize] = EnumTransferDoneResult.Completed;
                     }
                     catch (Exception)
@@ -541,7 +540,7 @@ namespace GraphicDisplay_SetupTool
             /************
              * 檢查Device是否有空間執行下載動作
              * **/
-            if (DeviceDefaultImage.ImageSize >= (long)DeviceFreeMemorySize)
+            if (DeviceDefaultImage.ImageSize >= DeviceFreeMemorySize)
             {
                 string messageText = "Free Memory on Device is NOT Enough for Download Logo Image!!";
                 string messageCaption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);

@@ -431,21 +431,19 @@ namespace GraphicDisplay_SetupTool
 
       #region INITIAL_CONTROL_COMBOBOX_LIST
       
-      string enumName;
-
       foreach (string TextString in Enum.GetNames(typeof(EnumCommandMode)))
       {
-        enumName = TextString; comboCommandMode.Items.Add(enumName);
+        comboCommandMode.Items.Add(TextString);
       }
 
       foreach (string TextString in Enum.GetNames(typeof(EnumDeviceBaudRate)))
       {
-        enumName = TextString; comboDeviceBaudRate.Items.Add(enumName);
+        comboDeviceBaudRate.Items.Add(TextString);
       }
 
       foreach (string TextString in Enum.GetNames(typeof(EnumInternationalCharacter)))
       {
-        enumName = TextString; comboInternationalChar.Items.Add(enumName);
+        comboInternationalChar.Items.Add(TextString);
       }
 
       for (Int32 i = 0; i < (Int32)EnumDeviceCodePage.Maximum; i++)
