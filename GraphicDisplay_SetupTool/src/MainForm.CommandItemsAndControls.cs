@@ -12,7 +12,7 @@ namespace GraphicDisplay_SetupTool
 	/// </summary>
 	public partial class MainForm : System.Windows.Forms.Form
 	{
-		#region "Declare Variables & Constants"
+		#region "Display Command Items"
 
 		/// <summary>
 		///  檢索實際緩衝區內的指令項目
@@ -637,10 +637,10 @@ namespace GraphicDisplay_SetupTool
 			}
 			
 			// 更新每列字數
-			Result = FindDisplayCommandItem(EnumDisplayCommand.PD_CHAR_COUNT, ref ItemIndex, ref PD_SIZE_W);
+			Result = FindDisplayCommandItem(EnumDisplayCommand.PD_CHAR_COUNT, ref ItemIndex, ref ItemValue);
 			if (Result)
 			{
-				numericCharCount.Value = (decimal)PD_SIZE_W;
+				numericCharCount.Value = ItemValue;
 			}
 		}
 

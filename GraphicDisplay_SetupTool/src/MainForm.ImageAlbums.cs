@@ -443,12 +443,12 @@ namespace GraphicDisplay_SetupTool
             ImageAlbumCollection.Add(posterAlbum);
             comboUserAlbums.Items.Add(posterAlbum.AlbumName);
 
-            IMAGEALBUM fulllScreenAlbum;
-            fulllScreenAlbum.AlbumKind = (byte)EnumAlbumKind.FullScreenAlbum;
-            fulllScreenAlbum.AlbumName = "FullScreenAlbum"; // cannot have any space
-            fulllScreenAlbum.ImageListCollection = new List<IMAGEITEM>();
-            ImageAlbumCollection.Add(fulllScreenAlbum);
-            comboUserAlbums.Items.Add(fulllScreenAlbum.AlbumName);
+            IMAGEALBUM fullScreenAlbum;
+            fullScreenAlbum.AlbumKind = (byte)EnumAlbumKind.FullScreenAlbum;
+            fullScreenAlbum.AlbumName = "FullScreenAlbum"; // cannot have any space
+            fullScreenAlbum.ImageListCollection = new List<IMAGEITEM>();
+            ImageAlbumCollection.Add(fullScreenAlbum);
+            comboUserAlbums.Items.Add(fullScreenAlbum.AlbumName);
 
             comboUserAlbums.SelectedIndex = 0;
 

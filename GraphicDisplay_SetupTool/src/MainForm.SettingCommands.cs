@@ -94,11 +94,11 @@ namespace GraphicDisplay_SetupTool
             }
             else
             {
-                String MQFs, MQFt;
-                MQFs = "Cannot send moving sign string to device, please check code page setting or input text.\r\n";
-                MQFs += "The limitation of character number is between 1 to 40.";
-                MQFt = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
-                MessageBox.Show(MQFs, MQFt, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                String WarningMessage, WarningTitle;
+                WarningMessage = "Cannot send moving sign string to device, please check code page setting or input text.\r\n";
+                WarningMessage += "The limitation of character number is between 1 to 40.";
+                WarningTitle = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
+                MessageBox.Show(WarningMessage, WarningTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
 
         }
@@ -523,13 +523,13 @@ namespace GraphicDisplay_SetupTool
             btnPDLineFontColor_Click(null, null);
             if (SearchLineFontColorEnums((int)numericCurrentLineFontNumber.Value, out Type_R, out Type_G, out Type_B))
             {
-                int TempColor = 0, TempIndex = 0;
-                if (FindDisplayCommandItem(Type_R, ref TempColor, ref TempIndex))
-                    Value_R = TempIndex;                
-                if (FindDisplayCommandItem(Type_G, ref TempColor, ref TempIndex))
-                    Value_G = TempIndex;                
-                if (FindDisplayCommandItem(Type_B, ref TempColor, ref TempIndex))
-                    Value_B = TempIndex;
+                int TempIndex = 0, TempValue = 0;
+                if (FindDisplayCommandItem(Type_R, ref TempIndex, ref TempValue))
+                    Value_R = TempValue;                
+                if (FindDisplayCommandItem(Type_G, ref TempIndex, ref TempValue))
+                    Value_G = TempValue;                
+                if (FindDisplayCommandItem(Type_B, ref TempIndex, ref TempValue))
+                    Value_B = TempValue;
 
                 if (Value_R >= 0 && Value_R <= COLOR_DEEP_MAXIMUM && Value_G >= 0 && Value_G <= COLOR_DEEP_MAXIMUM && Value_B >= 0 && Value_B <= COLOR_DEEP_MAXIMUM)
                 {
@@ -556,13 +556,13 @@ namespace GraphicDisplay_SetupTool
             btnPDLineBackgroundColor_Click(null, null);
             if (SearchLineBackgroundColorEnums((int)numericCurrentLineBackgroundNumber.Value, out Type_R, out Type_G, out Type_B))
             {
-                int TempColor = 0, TempIndex = 0;
-                if (FindDisplayCommandItem(Type_R, ref TempColor, ref TempIndex))
-                    Value_R = TempIndex;                
-                if (FindDisplayCommandItem(Type_G, ref TempColor, ref TempIndex))
-                    Value_G = TempIndex;                
-                if (FindDisplayCommandItem(Type_B, ref TempColor, ref TempIndex))
-                    Value_B = TempIndex;
+                int TempIndex = 0, TempValue = 0;
+                if (FindDisplayCommandItem(Type_R, ref TempIndex, ref TempValue))
+                    Value_R = TempValue;                
+                if (FindDisplayCommandItem(Type_G, ref TempIndex, ref TempValue))
+                    Value_G = TempValue;                
+                if (FindDisplayCommandItem(Type_B, ref TempIndex, ref TempValue))
+                    Value_B = TempValue;
 
                 if (Value_R >= 0 && Value_R <= COLOR_DEEP_MAXIMUM && Value_G >= 0 && Value_G <= COLOR_DEEP_MAXIMUM && Value_B >= 0 && Value_B <= COLOR_DEEP_MAXIMUM)
                 {
@@ -578,15 +578,15 @@ namespace GraphicDisplay_SetupTool
             if (!ConnectedComPort.IsOpen)
                 return;
 
-            int index = 0, TempIndex=0, Value_R = -1, Value_G = -1, Value_B = -1;
+            int index = 0, TempValue=0, Value_R = -1, Value_G = -1, Value_B = -1;
 
             btnBackgroundColor_Click(null, null);
-            if (FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_R, ref index, ref TempIndex))
-                Value_R = TempIndex;           
-            if (FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_G, ref index, ref TempIndex))
-                Value_G = TempIndex;            
-            if (FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_B, ref index, ref TempIndex))
-                Value_B = TempIndex;
+            if (FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_R, ref index, ref TempValue))
+                Value_R = TempValue;           
+            if (FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_G, ref index, ref TempValue))
+                Value_G = TempValue;            
+            if (FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_B, ref index, ref TempValue))
+                Value_B = TempValue;
 
             if (Value_R >= 0 && Value_R <= COLOR_DEEP_MAXIMUM
                 && Value_G >= 0 && Value_G <= COLOR_DEEP_MAXIMUM
@@ -602,15 +602,15 @@ namespace GraphicDisplay_SetupTool
             if (!ConnectedComPort.IsOpen)
                 return;
 
-            int index = 0, TempIndex=0, Value_R = -1, Value_G = -1, Value_B = -1;
+            int index = 0, TempValue=0, Value_R = -1, Value_G = -1, Value_B = -1;
 
             btnPDFontColor_Click(null, null);
-            if (FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_R, ref index, ref TempIndex))
-                Value_R = TempIndex;           
-            if (FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_G, ref index, ref TempIndex))
-                Value_G = TempIndex;            
-            if (FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_B, ref index, ref TempIndex))
-                Value_B = TempIndex;
+            if (FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_R, ref index, ref TempValue))
+                Value_R = TempValue;           
+            if (FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_G, ref index, ref TempValue))
+                Value_G = TempValue;            
+            if (FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_B, ref index, ref TempValue))
+                Value_B = TempValue;
 
             if (Value_R >= 0 && Value_R <= COLOR_DEEP_MAXIMUM
                 && Value_G >= 0 && Value_G <= COLOR_DEEP_MAXIMUM
@@ -625,15 +625,15 @@ namespace GraphicDisplay_SetupTool
             if (!ConnectedComPort.IsOpen)
                 return;
 
-            int index = 0, TempIndex=0, Value_R = -1, Value_G = -1, Value_B = -1;
+            int index = 0, TempValue=0, Value_R = -1, Value_G = -1, Value_B = -1;
 
             btnPDAreaColor_Click(null, null);
-            if (FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_R, ref index, ref TempIndex))
-                Value_R = TempIndex;          
-            if (FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_G, ref index, ref TempIndex))
-                Value_G = TempIndex;           
-            if (FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_B, ref index, ref TempIndex))
-                Value_B = TempIndex;
+            if (FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_R, ref index, ref TempValue))
+                Value_R = TempValue;          
+            if (FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_G, ref index, ref TempValue))
+                Value_G = TempValue;           
+            if (FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_B, ref index, ref TempValue))
+                Value_B = TempValue;
 
             if (Value_R >= 0 && Value_R <= COLOR_DEEP_MAXIMUM
                 && Value_G >= 0 && Value_G <= COLOR_DEEP_MAXIMUM

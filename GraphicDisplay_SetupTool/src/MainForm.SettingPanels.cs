@@ -252,19 +252,19 @@ namespace GraphicDisplay_SetupTool
             }
 
             ///画面を戻す！
-            int Value1 = 0;
-            int Value2 = 0;
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.PD_COLOR_R, ref Value1, ref Value2))
+            int ItemIndex = 0;
+            int ItemValue = 0;
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.PD_COLOR_R, ref ItemIndex, ref ItemValue))
             {
-                this.tbxPDAreaColorR.Text = Value2.ToString();
+                this.tbxPDAreaColorR.Text = ItemValue.ToString();
             }
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.PD_COLOR_G, ref Value1, ref Value2))
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.PD_COLOR_G, ref ItemIndex, ref ItemValue))
             {
-                this.tbxPDAreaColorG.Text = Value2.ToString();
+                this.tbxPDAreaColorG.Text = ItemValue.ToString();
             }
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.PD_COLOR_B, ref Value1, ref Value2))
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.PD_COLOR_B, ref ItemIndex, ref ItemValue))
             {
-                this.tbxPDAreaColorB.Text = Value2.ToString();
+                this.tbxPDAreaColorB.Text = ItemValue.ToString();
             }
         }
 
@@ -297,19 +297,19 @@ namespace GraphicDisplay_SetupTool
                 }
             }
             ///画面を戻す！
-            int Value1 = 0;
-            int Value2 = 0;
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_R, ref Value1, ref Value2))
+            int ItemIndex = 0;
+            int ItemValue = 0;
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_R, ref ItemIndex, ref ItemValue))
             {
-                this.tbxBackgroungColorR.Text = Value2.ToString();
+                this.tbxBackgroungColorR.Text = ItemValue.ToString();
             }
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_G, ref Value1, ref Value2))
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_G, ref ItemIndex, ref ItemValue))
             {
-                this.tbxBackgroungColorG.Text = Value2.ToString();
+                this.tbxBackgroungColorG.Text = ItemValue.ToString();
             }
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_B, ref Value1, ref Value2))
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.BG_COLOR_B, ref ItemIndex, ref ItemValue))
             {
-                this.tbxBackgroungColorB.Text = Value2.ToString();
+                this.tbxBackgroungColorB.Text = ItemValue.ToString();
             }
         }
 
@@ -342,19 +342,19 @@ namespace GraphicDisplay_SetupTool
                 }
             }
             ///画面を戻す！
-            int Value1 = 0;
-            int Value2 = 0;
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.FONT_COLOR_R, ref Value1, ref Value2))
+            int ItemIndex = 0;
+            int ItemValue = 0;
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.FONT_COLOR_R, ref ItemIndex, ref ItemValue))
             {
-                this.tbxPDFontColorR.Text = Value2.ToString();
+                this.tbxPDFontColorR.Text = ItemValue.ToString();
             }
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.FONT_COLOR_G, ref Value1, ref Value2))
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.FONT_COLOR_G, ref ItemIndex, ref ItemValue))
             {
-                this.tbxPDFontColorG.Text = Value2.ToString();
+                this.tbxPDFontColorG.Text = ItemValue.ToString();
             }
-            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.FONT_COLOR_B, ref Value1, ref Value2))
+            if (FindDisplayCommandItem(MainForm.EnumDisplayCommand.FONT_COLOR_B, ref ItemIndex, ref ItemValue))
             {
-                this.tbxPDFontColorB.Text = Value2.ToString();
+                this.tbxPDFontColorB.Text = ItemValue.ToString();
             }
         }
 
@@ -478,7 +478,7 @@ namespace GraphicDisplay_SetupTool
         /// </summary>
         private bool CheckAndUpdatePDAreaParamsPanel()
         {
-            int Value;
+            int ValueWidth;
             int ValueHeight;
             int ValuePositionX;
             int ValuePositionY;
@@ -488,11 +488,11 @@ namespace GraphicDisplay_SetupTool
                 || this.tbxPDAreaPositionX.Text == String.Empty || this.tbxPDAreaPositionY.Text == String.Empty) return false;
             try
             {
-                Value = int.Parse(this.tbxPDAreaWidth.Text);
+                ValueWidth = int.Parse(this.tbxPDAreaWidth.Text);
                 ValueHeight = int.Parse(this.tbxPDAreaHeight.Text);
                 ValuePositionX = int.Parse(this.tbxPDAreaPositionX.Text);
                 ValuePositionY = int.Parse(this.tbxPDAreaPositionY.Text);
-                if ((ValuePositionX + Value) > MainForm.DEVICE_RESOLUTION_WIDTH)
+                if ((ValuePositionX + ValueWidth) > MainForm.DEVICE_RESOLUTION_WIDTH)
                 {
                     Description = "DisplayAreaWidth or DisplayAreaPositionX is wrong value.";
                     Caption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
@@ -506,7 +506,7 @@ namespace GraphicDisplay_SetupTool
                     MessageBox.Show(Description, Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                     return false;
                 }
-                UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.PD_SIZE_W, -1, Value);
+                UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.PD_SIZE_W, -1, ValueWidth);
                 UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.PD_SIZE_H, -1, ValueHeight);
                 UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.PD_POS_X, -1, ValuePositionX);
                 UpdateDisplayCommandItem(MainForm.EnumDisplayCommand.PD_POS_Y, -1, ValuePositionY);
@@ -529,7 +529,7 @@ namespace GraphicDisplay_SetupTool
         /// </summary>
         private bool CheckAndUpdateAdvancedGroupPanel()
         {
-            string Test;
+            string Caption;
 
             if (this.comboCommandMode.SelectedIndex < 0 || this.comboDeviceBaudRate.SelectedIndex < 0)
             {
@@ -543,8 +543,8 @@ namespace GraphicDisplay_SetupTool
             }
             catch (Exception)
             {
-                Test = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
-                MessageBox.Show("Exception on CheckAndUpdateAdvancedGroupPanel()", Test, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                Caption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
+                MessageBox.Show("Exception on CheckAndUpdateAdvancedGroupPanel()", Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return false;
             }
 
@@ -556,7 +556,7 @@ namespace GraphicDisplay_SetupTool
         /// </summary>
         private bool CheckAndUpdateCharacterCodeGroupPanel()
         {
-            string Test;
+            string Caption;
             if (this.comboCodePage.SelectedIndex < 0 || this.comboInternationalChar.SelectedIndex < 0 || this.comboDeviceLanguageFont.SelectedIndex < 0) return false;
             if (!Enum.IsDefined(typeof(MainForm.EnumDeviceCodePage), comboCodePage.Text)) return false;
 
@@ -568,8 +568,8 @@ namespace GraphicDisplay_SetupTool
             }
             catch (Exception)
             {
-                Test = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
-                MessageBox.Show("Exception on CheckAndUpdateCharacterCodeGroupPanel()", Test, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                Caption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
+                MessageBox.Show("Exception on CheckAndUpdateCharacterCodeGroupPanel()", Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return false;
             }
             return true;
@@ -581,7 +581,7 @@ namespace GraphicDisplay_SetupTool
         private bool CheckAndUpdatePictureDisplayGroupPanel()
         {
             int PictureRunningMode = 0;
-            string Test;
+            string Caption;
 
             if (this.comboPictureScaleMode.SelectedIndex < 0 || this.tbxPictureSlideShowSpeed.Text == String.Empty)
             {
@@ -600,8 +600,8 @@ namespace GraphicDisplay_SetupTool
             }
             catch (Exception)
             {
-                Test = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
-                MessageBox.Show("Exception on CheckAndUpdatePictureDisplayGroupPanel()", Test, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                Caption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
+                MessageBox.Show("Exception on CheckAndUpdatePictureDisplayGroupPanel()", Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return false;
             }
 
@@ -613,7 +613,7 @@ namespace GraphicDisplay_SetupTool
         /// </summary>
         private bool CheckAndUpdateScreenSaverGroupPanel()
         {
-            string Test;
+            string Caption;
 
             if (this.comboScreenSaverScaleMode.SelectedIndex < 0 || this.tbxScreenSaverWaitTime.Text == String.Empty || this.tbxScreenSaverSlideShowSpeed.Text == String.Empty)
             {
@@ -627,8 +627,8 @@ namespace GraphicDisplay_SetupTool
             }
             catch (Exception)
             {
-                Test = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
-                MessageBox.Show("Exception on CheckAndUpdateScreenSaverGroupPanel()", Test, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                Caption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
+                MessageBox.Show("Exception on CheckAndUpdateScreenSaverGroupPanel()", Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return false;
             }
 

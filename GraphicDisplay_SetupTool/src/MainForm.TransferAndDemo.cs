@@ -663,8 +663,8 @@ namespace GraphicDisplay_SetupTool
                 IsDeleteAllDeviceImagesBeforeTransferImage = false;
 
                 int userAlbumIndex = comboUserAlbums.SelectedIndex;
-                IMAGEITEM currengImageItem = ImageAlbumCollection[userAlbumIndex].ImageListCollection[0];
-                string fullFileName = currengImageItem.PathName + "\\" + currengImageItem.FileName;
+                IMAGEITEM currentImageItem = ImageAlbumCollection[userAlbumIndex].ImageListCollection[0];
+                string fullFileName = currentImageItem.PathName + "\\" + currentImageItem.FileName;
                 GrobalDownloadImageCount = ImageAlbumCollection[userAlbumIndex].ImageListCollection.Count;
                 CompletedDownloadImageCount = 0;
                 uint downloadMemorySumSize = 0;
@@ -692,7 +692,7 @@ namespace GraphicDisplay_SetupTool
                 lblTransferItemsCount.Text = CompletedDownloadImageCount.ToString() + " / " + GrobalDownloadImageCount.ToString();
                 SetEditorAvailableCondition(false);
                 TransferFunctionCallBack = DownloadAlbumImagesCallBack;
-                TransferImageToDevice(EnumDeviceCommand.DownloadImageDirectMode, ImageKind, currengImageItem.ImageName, fullFileName);
+                TransferImageToDevice(EnumDeviceCommand.DownloadImageDirectMode, ImageKind, currentImageItem.ImageName, fullFileName);
             }
             else
             {
@@ -727,15 +727,15 @@ namespace GraphicDisplay_SetupTool
             if ((CompletedDownloadImageCount < GrobalDownloadImageCount) && (lastCommandResult == EnumTransferDoneResult.Completed))
             {
                 int userAlbumIndex = comboUserAlbums.SelectedIndex;
-                IMAGEITEM currengImageItem = ImageAlbumCollection[userAlbumIndex].ImageListCollection[CompletedDownloadImageCount];
-                string fullFileName = currengImageItem.PathName + "\\" + currengImageItem.FileName;
+                IMAGEITEM currentImageItem = ImageAlbumCollection[userAlbumIndex].ImageListCollection[CompletedDownloadImageCount];
+                string fullFileName = currentImageItem.PathName + "\\" + currentImageItem.FileName;
 
                 byte ImageKind = (byte)EnumDeviceImageAreaKind.DirectImage;
                 if (ImageAlbumCollection[userAlbumIndex].AlbumKind != (byte)EnumAlbumKind.DefaultAlbum)
                 {
                     ImageKind = (byte)EnumDeviceImageAreaKind.BackgroundImage;
                 }
-                TransferImageToDevice(EnumDeviceCommand.DownloadImageDirectMode, ImageKind, currengImageItem.ImageName, fullFileName);
+                TransferImageToDevice(EnumDeviceCommand.DownloadImageDirectMode, ImageKind, currentImageItem.ImageName, fullFileName);
             }
             else
             {
@@ -1059,16 +1059,16 @@ namespace GraphicDisplay_SetupTool
             {
                 try
                 {
-                    int red12bits = int.Parse(tbxDynamicTextFontColorR.Text);
-                    int green12bits = int.Parse(tbxDynamicTextFontColorG.Text);
-                    int blue12bits = int.Parse((tbxDynamicTextFontColorB.Text));
-                    if ((red12bits >= 0) && (red12bits <= (int)COLOR_DEEP_MAXIMUM)
-                        && (green12bits >= 0) && (green12bits <= (int)COLOR_DEEP_MAXIMUM)
-                        && (blue12bits >= 0) && (blue12bits <= (int)COLOR_DEEP_MAXIMUM))
+                    int Color_R = int.Parse(tbxDynamicTextFontColorR.Text);
+                    int Color_G = int.Parse(tbxDynamicTextFontColorG.Text);
+                    int Color_B = int.Parse(tbxDynamicTextFontColorB.Text);
+                    if ((Color_R >= 0) && (Color_R <= COLOR_DEEP_MAXIMUM)
+                        && (Color_G >= 0) && (Color_G <= COLOR_DEEP_MAXIMUM)
+                        && (Color_B >= 0) && (Color_B <= COLOR_DEEP_MAXIMUM))
                     {
-                        btnDynamicTextFontColor.BackColor = Color.FromArgb(red12bits, green12bits, blue12bits);
+                        btnDynamicTextFontColor.BackColor = Color.FromArgb(Color_R, Color_G, Color_B);
 
-                        BuildCommand_SetDynamicTextFontColor(red12bits, green12bits, blue12bits, true);
+                        BuildCommand_SetDynamicTextFontColor(Color_R, Color_G, Color_B, true);
                         return;
                     }
                 }

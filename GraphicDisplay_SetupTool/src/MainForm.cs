@@ -100,7 +100,7 @@ namespace GraphicDisplay_SetupTool
 
     #endregion
 
-    #region MORE_THAN_CLASS_MEMBER
+    #region RS232_BUFFERS
 
     private Byte[] RS232SendBuffer = new Byte[2048];
     private Byte[] RS232ReceiveBuffer = new Byte[2048];
@@ -146,7 +146,7 @@ namespace GraphicDisplay_SetupTool
 
     #endregion
 
-    #region LANGUAGE_ENUMERATION
+    #region DEVICE_COMMAND_STATE
 
     private EnumDeviceCommand CurrentDeviceCommand = EnumDeviceCommand.None;
     private List<string> ImageNameStringsForCurrentAlbum = new List<string>();
