@@ -39,37 +39,6 @@ namespace GraphicDisplay_SetupTool
         //--------------------------------------------------------------
         internal delegate void WaitingFinalAnsweredEventHandler(uint Timeout);
 
-        /// <summary>
-        /// Parses the number after the first three characters of a port name, using the owner's
-        /// TryParseSerialPortIndex. Owner must be set before Parse is called. Parse returns 0 when
-        /// the name is too short or the owner's parse fails.
-        /// </summary>
-        private sealed class PortIndexParser
-        {
-            /// <summary>
-            /// Receives the out value of the last TryParseSerialPortIndex call. It keeps that value
-            /// after Parse returns and is overwritten by each call.
-            /// </summary>
-            public int num;
-
-            public MainForm Owner;
-
-            public PortIndexParser()
-            {
-            }
-
-            public int Parse(string portName)
-            {
-                // Substring(3) would throw for names shorter than three characters and give an
-                // empty string for exactly three, so both cases return 0 first. A null name still
-                // throws here.
-                if (portName.Length <= 3)
-                    return 0;
-                else
-                    return Owner.TryParseSerialPortIndex(portName.Substring(3), out num) ? num : 0;
-            }
-        }
-
         //--------------------------------------------------------------
         // The following nested structures are used to do transmission.
         //--------------------------------------------------------------
