@@ -76,7 +76,7 @@ namespace GraphicDisplay_SetupTool
             }
         }
 
-        private byte[] UnicodeStringConvertToCodePage1(String s, int CodePage)
+        private byte[] UnicodeStringConvertToCodePageWithEuroSign(String s, int CodePage)
         {
             List<int> EuroList = new List<int>();
             List<byte> MergedList = null;
@@ -135,7 +135,7 @@ namespace GraphicDisplay_SetupTool
             return (ReturnBytes);
         }
 
-        private byte[] UnicodeStringConvertToCodePage2(String s, int CodePage)
+        private byte[] UnicodeStringConvertToCodePage(String s, int CodePage)
         {
             byte[] ReturnBytes = null;
 

@@ -70,7 +70,7 @@ namespace GraphicDisplay_SetupTool
             {
                 codepage = GetCodePageNumber((EnumDeviceCodePage)Enum.Parse(typeof(EnumDeviceCodePage), comboCodePage.Text, true));
 
-                textByteArray = UnicodeStringConvertToCodePage2(tbxMovingSignString.Text, codepage);
+                textByteArray = UnicodeStringConvertToCodePage(tbxMovingSignString.Text, codepage);
 
                 if (textByteArray == null || textByteArray.Length > DEVICE_MOVING_SIGN_MAX)
                 {

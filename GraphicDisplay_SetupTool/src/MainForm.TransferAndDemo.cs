@@ -1028,7 +1028,7 @@ namespace GraphicDisplay_SetupTool
             if (IsExecuteable == true)
             {
                 iCodePageValue = GetCodePageNumber((EnumDeviceCodePage)Enum.Parse(typeof(EnumDeviceCodePage), comboCodePage.Text, true));
-                DisplayTextBytes = UnicodeStringConvertToCodePage2(tbxDisplayTextString.Text, iCodePageValue);
+                DisplayTextBytes = UnicodeStringConvertToCodePage(tbxDisplayTextString.Text, iCodePageValue);
                 if (DisplayTextBytes == null)
                 {
                     IsExecuteable = false;
