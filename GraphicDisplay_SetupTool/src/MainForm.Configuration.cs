@@ -557,13 +557,13 @@ namespace GraphicDisplay_SetupTool
             }
 
             UInt32 MixedColors;
-            int iLineFontColorR = COLOR_DEEP_UNAVAILABLE;
-            int iLineFontColorG = COLOR_DEEP_UNAVAILABLE;
-            int iLineFontColorB = COLOR_DEEP_UNAVAILABLE;
-            EnumDisplayCommand EnumLineFontColorR, EnumLineFontColorG, EnumLineFontColorB;
+            int iColorR = COLOR_DEEP_UNAVAILABLE;
+            int iColorG = COLOR_DEEP_UNAVAILABLE;
+            int iColorB = COLOR_DEEP_UNAVAILABLE;
+            EnumDisplayCommand EnumColorR, EnumColorG, EnumColorB;
             try
             {
-                if (false == SearchMixedColorEnumToDisplayEnums((EnumMixedColorCommand)Enum.Parse(typeof(EnumMixedColorCommand), PrefixString, true), out EnumLineFontColorR, out EnumLineFontColorG, out EnumLineFontColorB))
+                if (false == SearchMixedColorEnumToDisplayEnums((EnumMixedColorCommand)Enum.Parse(typeof(EnumMixedColorCommand), PrefixString, true), out EnumColorR, out EnumColorG, out EnumColorB))
                 {
                     return false;
                 }
@@ -578,30 +578,30 @@ namespace GraphicDisplay_SetupTool
             /* Skip unused color value */
             if (MixedColors < MIXED_COLOR_UNUSED)
             {
-                iLineFontColorR = (int)(MixedColors >> 16) & COLOR_DEEP_MAXIMUM;
-                iLineFontColorG = (int)(MixedColors >> 8) & COLOR_DEEP_MAXIMUM;
-                iLineFontColorB = (int)(MixedColors) & COLOR_DEEP_MAXIMUM;
+                iColorR = (int)(MixedColors >> 16) & COLOR_DEEP_MAXIMUM;
+                iColorG = (int)(MixedColors >> 8) & COLOR_DEEP_MAXIMUM;
+                iColorB = (int)(MixedColors) & COLOR_DEEP_MAXIMUM;
             }
 
             DisplayCommandArray[CurrentIndex].InUsed = true;
-            DisplayCommandArray[CurrentIndex].PrefixID = (int)EnumLineFontColorR;
-            DisplayCommandArray[CurrentIndex].integerValue = iLineFontColorR;
-            DisplayCommandArray[CurrentIndex].stringValue = iLineFontColorR.ToString();
-            DisplayCommandArray[CurrentIndex].LineString = EnumLineFontColorR.ToString() + " = " + iLineFontColorR.ToString() + "\r\n";
+            DisplayCommandArray[CurrentIndex].PrefixID = (int)EnumColorR;
+            DisplayCommandArray[CurrentIndex].integerValue = iColorR;
+            DisplayCommandArray[CurrentIndex].stringValue = iColorR.ToString();
+            DisplayCommandArray[CurrentIndex].LineString = EnumColorR.ToString() + " = " + iColorR.ToString() + "\r\n";
             DisplayCommandArray[CurrentIndex].LineLength = DisplayCommandArray[CurrentIndex].LineString.Length;
             CurrentIndex++;
             DisplayCommandArray[CurrentIndex].InUsed = true;
-            DisplayCommandArray[CurrentIndex].PrefixID = (int)EnumLineFontColorG;
-            DisplayCommandArray[CurrentIndex].integerValue = iLineFontColorG;
-            DisplayCommandArray[CurrentIndex].stringValue = iLineFontColorG.ToString();
-            DisplayCommandArray[CurrentIndex].LineString = EnumLineFontColorG.ToString() + " = " + iLineFontColorG.ToString() + "\r\n";
+            DisplayCommandArray[CurrentIndex].PrefixID = (int)EnumColorG;
+            DisplayCommandArray[CurrentIndex].integerValue = iColorG;
+            DisplayCommandArray[CurrentIndex].stringValue = iColorG.ToString();
+            DisplayCommandArray[CurrentIndex].LineString = EnumColorG.ToString() + " = " + iColorG.ToString() + "\r\n";
             DisplayCommandArray[CurrentIndex].LineLength = DisplayCommandArray[CurrentIndex].LineString.Length;
             CurrentIndex++;
             DisplayCommandArray[CurrentIndex].InUsed = true;
-            DisplayCommandArray[CurrentIndex].PrefixID = (int)EnumLineFontColorB;
-            DisplayCommandArray[CurrentIndex].integerValue = iLineFontColorB;
-            DisplayCommandArray[CurrentIndex].stringValue = iLineFontColorB.ToString();
-            DisplayCommandArray[CurrentIndex].LineString = EnumLineFontColorB.ToString() + " = " + iLineFontColorB.ToString() + "\r\n";
+            DisplayCommandArray[CurrentIndex].PrefixID = (int)EnumColorB;
+            DisplayCommandArray[CurrentIndex].integerValue = iColorB;
+            DisplayCommandArray[CurrentIndex].stringValue = iColorB.ToString();
+            DisplayCommandArray[CurrentIndex].LineString = EnumColorB.ToString() + " = " + iColorB.ToString() + "\r\n";
             DisplayCommandArray[CurrentIndex].LineLength = DisplayCommandArray[CurrentIndex].LineString.Length;
             CurrentIndex++;
             return true;

@@ -464,114 +464,114 @@ namespace GraphicDisplay_SetupTool
                 return;
             // DisplaySetting category
             string AttributeValue = String.Empty;        // property value  
-            int SettingItemIndex = 0;                    // Index of item for searching item in Displaycommand setting array 
+            int SettingItemValue = 0;                    // Value of the item found in the Displaycommand setting array 
             int IndexFound = 0;                          // The match items do not have fixed order, record the fixed order when match items. 
 
             // 1. Advanced setting
             WriterStream.WriteStartElement("AdvancedGroup");       // <AdvancedGroup>
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.COMMAND_MODE, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.COMMAND_MODE.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.COMMAND_MODE, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.COMMAND_MODE.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.COM_MODE, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.COM_MODE.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.COM_MODE, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.COM_MODE.ToString(), SettingItemValue.ToString());
 
             WriterStream.WriteEndElement();                  // </AdvancedGroup>
 
             // 2. CharacterCode setting
             WriterStream.WriteStartElement("CharacterCodeGroup");     // <CharacterCodeGroup>
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.CODE_PAGE, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.CODE_PAGE.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.CODE_PAGE, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.CODE_PAGE.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.INTL_CHAR, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.INTL_CHAR.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.INTL_CHAR, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.INTL_CHAR.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.CHINESEFONT, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.CHINESEFONT.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.CHINESEFONT, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.CHINESEFONT.ToString(), SettingItemValue.ToString());
             WriterStream.WriteEndElement();                 // </CharacterCodeGroup>
 
 
             // 3. Display area setting
             WriterStream.WriteStartElement("PDAreaParams");              // <PDAreaParams> 
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_SIZE_W, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_SIZE_W.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_SIZE_W, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_SIZE_W.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_SIZE_H, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_SIZE_H.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_SIZE_H, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_SIZE_H.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_POS_X, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_POS_X.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_POS_X, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_POS_X.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_POS_Y, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_POS_Y.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_POS_Y, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_POS_Y.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_LINE_COUNT, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_LINE_COUNT.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_LINE_COUNT, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_LINE_COUNT.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_CHAR_COUNT, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_CHAR_COUNT.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_CHAR_COUNT, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_CHAR_COUNT.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.FONT_SIZE, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.FONT_SIZE.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.FONT_SIZE, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.FONT_SIZE.ToString(), SettingItemValue.ToString());
 
             WriterStream.WriteEndElement();             // </PDAreaParams>
 
             WriterStream.WriteStartElement("PDAreaColor");
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_R, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_COLOR_R.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_R, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_COLOR_R.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_G, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_COLOR_G.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_G, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_COLOR_G.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_B, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_COLOR_B.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PD_COLOR_B, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PD_COLOR_B.ToString(), SettingItemValue.ToString());
 
             WriterStream.WriteEndElement();
 
             WriterStream.WriteStartElement("BackgroundColor");
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_R, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.BG_COLOR_R.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_R, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.BG_COLOR_R.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_G, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.BG_COLOR_G.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_G, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.BG_COLOR_G.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_B, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.BG_COLOR_B.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.BG_COLOR_B, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.BG_COLOR_B.ToString(), SettingItemValue.ToString());
 
             WriterStream.WriteEndElement();
 
             WriterStream.WriteStartElement("PDFontColor");
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_R, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.FONT_COLOR_R.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_R, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.FONT_COLOR_R.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_G, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.FONT_COLOR_G.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_G, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.FONT_COLOR_G.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_B, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.FONT_COLOR_B.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.FONT_COLOR_B, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.FONT_COLOR_B.ToString(), SettingItemValue.ToString());
             WriterStream.WriteEndElement();
 
             EnumDisplayCommand LineSettingItemR, LineSettingItemG, LineSettingItemB;
@@ -580,17 +580,17 @@ namespace GraphicDisplay_SetupTool
                 if (SearchLineFontColorEnums(i, out LineSettingItemR, out LineSettingItemG, out LineSettingItemB))
                 {
                     WriterStream.WriteStartElement("PDLineColor" + i.ToString());
-                    SettingItemIndex = 0;
-                    FindDisplayCommandItem(LineSettingItemR, ref IndexFound, ref SettingItemIndex);
-                    WriterStream.WriteAttributeString(LineSettingItemR.ToString(), SettingItemIndex.ToString());
+                    SettingItemValue = 0;
+                    FindDisplayCommandItem(LineSettingItemR, ref IndexFound, ref SettingItemValue);
+                    WriterStream.WriteAttributeString(LineSettingItemR.ToString(), SettingItemValue.ToString());
 
-                    SettingItemIndex = 0;
-                    FindDisplayCommandItem(LineSettingItemG, ref IndexFound, ref SettingItemIndex);
-                    WriterStream.WriteAttributeString(LineSettingItemG.ToString(), SettingItemIndex.ToString());
+                    SettingItemValue = 0;
+                    FindDisplayCommandItem(LineSettingItemG, ref IndexFound, ref SettingItemValue);
+                    WriterStream.WriteAttributeString(LineSettingItemG.ToString(), SettingItemValue.ToString());
 
-                    SettingItemIndex = 0;
-                    FindDisplayCommandItem(LineSettingItemB, ref IndexFound, ref SettingItemIndex);
-                    WriterStream.WriteAttributeString(LineSettingItemB.ToString(), SettingItemIndex.ToString());
+                    SettingItemValue = 0;
+                    FindDisplayCommandItem(LineSettingItemB, ref IndexFound, ref SettingItemValue);
+                    WriterStream.WriteAttributeString(LineSettingItemB.ToString(), SettingItemValue.ToString());
                     WriterStream.WriteEndElement();
                 }
             }
@@ -600,17 +600,17 @@ namespace GraphicDisplay_SetupTool
                 if (SearchLineBackgroundColorEnums(i, out LineSettingItemR, out LineSettingItemG, out LineSettingItemB))
                 {
                     WriterStream.WriteStartElement("PDLineBackgroundColor" + i.ToString());
-                    SettingItemIndex = 0;
-                    FindDisplayCommandItem(LineSettingItemR, ref IndexFound, ref SettingItemIndex);
-                    WriterStream.WriteAttributeString(LineSettingItemR.ToString(), SettingItemIndex.ToString());
+                    SettingItemValue = 0;
+                    FindDisplayCommandItem(LineSettingItemR, ref IndexFound, ref SettingItemValue);
+                    WriterStream.WriteAttributeString(LineSettingItemR.ToString(), SettingItemValue.ToString());
 
-                    SettingItemIndex = 0;
-                    FindDisplayCommandItem(LineSettingItemG, ref IndexFound, ref SettingItemIndex);
-                    WriterStream.WriteAttributeString(LineSettingItemG.ToString(), SettingItemIndex.ToString());
+                    SettingItemValue = 0;
+                    FindDisplayCommandItem(LineSettingItemG, ref IndexFound, ref SettingItemValue);
+                    WriterStream.WriteAttributeString(LineSettingItemG.ToString(), SettingItemValue.ToString());
 
-                    SettingItemIndex = 0;
-                    FindDisplayCommandItem(LineSettingItemB, ref IndexFound, ref SettingItemIndex);
-                    WriterStream.WriteAttributeString(LineSettingItemB.ToString(), SettingItemIndex.ToString());
+                    SettingItemValue = 0;
+                    FindDisplayCommandItem(LineSettingItemB, ref IndexFound, ref SettingItemValue);
+                    WriterStream.WriteAttributeString(LineSettingItemB.ToString(), SettingItemValue.ToString());
                     WriterStream.WriteEndElement();
                 }
             }
@@ -622,38 +622,38 @@ namespace GraphicDisplay_SetupTool
             FindDisplayCommandItem(EnumDisplayCommand.DEFAULT_PICTURE_FILE, ref IndexFound, ref AttributeValue);
             WriterStream.WriteAttributeString(EnumDisplayCommand.DEFAULT_PICTURE_FILE.ToString(), AttributeValue);
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PICTURE_DISPLAY_MODE, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PICTURE_DISPLAY_MODE.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PICTURE_DISPLAY_MODE, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PICTURE_DISPLAY_MODE.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PICTURE_RUNNING_MODE, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PICTURE_RUNNING_MODE.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PICTURE_RUNNING_MODE, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PICTURE_RUNNING_MODE.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.PICTURE_RUNNING_PERIOD, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.PICTURE_RUNNING_PERIOD.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.PICTURE_RUNNING_PERIOD, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.PICTURE_RUNNING_PERIOD.ToString(), SettingItemValue.ToString());
 
             WriterStream.WriteEndElement();             // </PictureDisplay>
 
             // 5. Screen saver setting
             WriterStream.WriteStartElement("ScreenSaver");              // <ScreenSaver> 
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_TIME, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.SCREEN_SAVER_TIME.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_TIME, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.SCREEN_SAVER_TIME.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_MODE, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.SCREEN_SAVER_MODE.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_MODE, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.SCREEN_SAVER_MODE.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_PERIOD, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.SCREEN_SAVER_PERIOD.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_PERIOD, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.SCREEN_SAVER_PERIOD.ToString(), SettingItemValue.ToString());
 
-            SettingItemIndex = 0;
-            FindDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_DISPLAY_MODE, ref IndexFound, ref SettingItemIndex);
-            WriterStream.WriteAttributeString(EnumDisplayCommand.SCREEN_SAVER_DISPLAY_MODE.ToString(), SettingItemIndex.ToString());
+            SettingItemValue = 0;
+            FindDisplayCommandItem(EnumDisplayCommand.SCREEN_SAVER_DISPLAY_MODE, ref IndexFound, ref SettingItemValue);
+            WriterStream.WriteAttributeString(EnumDisplayCommand.SCREEN_SAVER_DISPLAY_MODE.ToString(), SettingItemValue.ToString());
 
             WriterStream.WriteEndElement();             // </ScreenSaver>            
         }
