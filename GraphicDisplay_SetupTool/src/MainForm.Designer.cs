@@ -274,7 +274,7 @@ namespace GraphicDisplay_SetupTool
             "COM6"});
             this.cmbPortName.Location = new System.Drawing.Point(75, 8);
             this.cmbPortName.Name = "cmbPortName";
-            this.cmbPortName.Size = new System.Drawing.Size(94, DEFAULT_PD_CHAR_COUNT);
+            this.cmbPortName.Size = new System.Drawing.Size(94, 20);
             this.cmbPortName.TabIndex = 1;
             // 
             // comboBaudRate
@@ -286,7 +286,7 @@ namespace GraphicDisplay_SetupTool
             "115200"});
             this.comboBaudRate.Location = new System.Drawing.Point(75, 31);
             this.comboBaudRate.Name = "comboBaudRate";
-            this.comboBaudRate.Size = new System.Drawing.Size(94, DEFAULT_PD_CHAR_COUNT);
+            this.comboBaudRate.Size = new System.Drawing.Size(94, 20);
             this.comboBaudRate.TabIndex = 3;
             // 
             // lblBaudRate
@@ -454,7 +454,7 @@ namespace GraphicDisplay_SetupTool
             this.label25.AutoSize = true;
             this.label25.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label25.ForeColor = System.Drawing.Color.Red;
-            this.label25.Location = new System.Drawing.Point(DEFAULT_PD_CHAR_COUNT, 52);
+            this.label25.Location = new System.Drawing.Point(20, 52);
             this.label25.Name = "label25";
             this.label25.Size = new System.Drawing.Size(17, 16);
             this.label25.TabIndex = 4;
@@ -569,7 +569,7 @@ namespace GraphicDisplay_SetupTool
             this.label21.AutoSize = true;
             this.label21.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label21.ForeColor = System.Drawing.Color.Red;
-            this.label21.Location = new System.Drawing.Point(DEFAULT_PD_CHAR_COUNT, 52);
+            this.label21.Location = new System.Drawing.Point(20, 52);
             this.label21.Name = "label21";
             this.label21.Size = new System.Drawing.Size(17, 16);
             this.label21.TabIndex = 4;
@@ -684,7 +684,7 @@ namespace GraphicDisplay_SetupTool
             this.label17.AutoSize = true;
             this.label17.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label17.ForeColor = System.Drawing.Color.Red;
-            this.label17.Location = new System.Drawing.Point(DEFAULT_PD_CHAR_COUNT, 52);
+            this.label17.Location = new System.Drawing.Point(20, 52);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(17, 16);
             this.label17.TabIndex = 4;
@@ -834,7 +834,7 @@ namespace GraphicDisplay_SetupTool
             this.label22.AutoSize = true;
             this.label22.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label22.ForeColor = System.Drawing.Color.Red;
-            this.label22.Location = new System.Drawing.Point(DEFAULT_PD_CHAR_COUNT, 52);
+            this.label22.Location = new System.Drawing.Point(20, 52);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(17, 16);
             this.label22.TabIndex = 4;
@@ -1011,7 +1011,7 @@ namespace GraphicDisplay_SetupTool
             // 
             // tbxPDAreaPositionY
             // 
-            this.tbxPDAreaPositionY.Location = new System.Drawing.Point(82, DEVICE_IMAGE_ALBUM_MAX);
+            this.tbxPDAreaPositionY.Location = new System.Drawing.Point(82, 100);
             this.tbxPDAreaPositionY.Name = "tbxPDAreaPositionY";
             this.tbxPDAreaPositionY.Size = new System.Drawing.Size(18, 22);
             this.tbxPDAreaPositionY.TabIndex = 13;
@@ -1019,7 +1019,7 @@ namespace GraphicDisplay_SetupTool
             // 
             // tbxPDAreaPositionX
             // 
-            this.tbxPDAreaPositionX.Location = new System.Drawing.Point(58, DEVICE_IMAGE_ALBUM_MAX);
+            this.tbxPDAreaPositionX.Location = new System.Drawing.Point(58, 100);
             this.tbxPDAreaPositionX.Name = "tbxPDAreaPositionX";
             this.tbxPDAreaPositionX.Size = new System.Drawing.Size(18, 22);
             this.tbxPDAreaPositionX.TabIndex = 12;
@@ -1027,7 +1027,7 @@ namespace GraphicDisplay_SetupTool
             // 
             // tbxPDAreaHeight
             // 
-            this.tbxPDAreaHeight.Location = new System.Drawing.Point(34, DEVICE_IMAGE_ALBUM_MAX);
+            this.tbxPDAreaHeight.Location = new System.Drawing.Point(34, 100);
             this.tbxPDAreaHeight.Name = "tbxPDAreaHeight";
             this.tbxPDAreaHeight.Size = new System.Drawing.Size(18, 22);
             this.tbxPDAreaHeight.TabIndex = 11;
@@ -1035,7 +1035,7 @@ namespace GraphicDisplay_SetupTool
             // 
             // tbxPDAreaWidth
             // 
-            this.tbxPDAreaWidth.Location = new System.Drawing.Point(10, DEVICE_IMAGE_ALBUM_MAX);
+            this.tbxPDAreaWidth.Location = new System.Drawing.Point(10, 100);
             this.tbxPDAreaWidth.Name = "tbxPDAreaWidth";
             this.tbxPDAreaWidth.Size = new System.Drawing.Size(18, 22);
             this.tbxPDAreaWidth.TabIndex = 10;
@@ -1043,7 +1043,7 @@ namespace GraphicDisplay_SetupTool
             // 
             // btnApplyPDSetting
             // 
-            this.btnApplyPDSetting.Location = new System.Drawing.Point(119, DEVICE_IMAGE_ALBUM_MAX);
+            this.btnApplyPDSetting.Location = new System.Drawing.Point(119, 100);
             this.btnApplyPDSetting.Name = "btnApplyPDSetting";
             this.btnApplyPDSetting.Size = new System.Drawing.Size(95, 23);
             this.btnApplyPDSetting.TabIndex = 7;
@@ -1056,7 +1056,7 @@ namespace GraphicDisplay_SetupTool
             this.comboTextDisplaySizeMode.FormattingEnabled = true;
             this.comboTextDisplaySizeMode.Location = new System.Drawing.Point(91, 15);
             this.comboTextDisplaySizeMode.Name = "comboTextDisplaySizeMode";
-            this.comboTextDisplaySizeMode.Size = new System.Drawing.Size(123, DEFAULT_PD_CHAR_COUNT);
+            this.comboTextDisplaySizeMode.Size = new System.Drawing.Size(123, 20);
             this.comboTextDisplaySizeMode.TabIndex = 6;
             this.comboTextDisplaySizeMode.SelectedIndexChanged += new System.EventHandler(this.comboTextDisplaySizeMode_SelectedIndexChanged);
             // 
@@ -1272,7 +1272,7 @@ namespace GraphicDisplay_SetupTool
             this.panelGraphicImageGroup.Controls.Add(this.btnSelectRemoveImage);
             this.panelGraphicImageGroup.Controls.Add(this.btnSelectAddImage);
             this.panelGraphicImageGroup.Controls.Add(this.listUserImages);
-            this.panelGraphicImageGroup.Location = new System.Drawing.Point(DEFAULT_PD_CHAR_COUNT, 50);
+            this.panelGraphicImageGroup.Location = new System.Drawing.Point(20, 50);
             this.panelGraphicImageGroup.Name = "panelGraphicImageGroup";
             this.panelGraphicImageGroup.Size = new System.Drawing.Size(270, 234);
             this.panelGraphicImageGroup.TabIndex = 1;
@@ -1334,7 +1334,7 @@ namespace GraphicDisplay_SetupTool
             // 
             this.panelGraphicAlbumGroup.Controls.Add(this.btnDownloadAlbumImages);
             this.panelGraphicAlbumGroup.Controls.Add(this.comboUserAlbums);
-            this.panelGraphicAlbumGroup.Location = new System.Drawing.Point(DEFAULT_PD_CHAR_COUNT, 2);
+            this.panelGraphicAlbumGroup.Location = new System.Drawing.Point(20, 2);
             this.panelGraphicAlbumGroup.Name = "panelGraphicAlbumGroup";
             this.panelGraphicAlbumGroup.Size = new System.Drawing.Size(270, 44);
             this.panelGraphicAlbumGroup.TabIndex = 0;
@@ -1344,7 +1344,7 @@ namespace GraphicDisplay_SetupTool
             // 
             this.btnDownloadAlbumImages.Location = new System.Drawing.Point(157, 15);
             this.btnDownloadAlbumImages.Name = "btnDownloadAlbumImages";
-            this.btnDownloadAlbumImages.Size = new System.Drawing.Size(103, DEFAULT_PD_CHAR_COUNT);
+            this.btnDownloadAlbumImages.Size = new System.Drawing.Size(103, 20);
             this.btnDownloadAlbumImages.TabIndex = 1;
             this.btnDownloadAlbumImages.Text = "Download Album";
             this.btnDownloadAlbumImages.UseVisualStyleBackColor = true;
@@ -1355,7 +1355,7 @@ namespace GraphicDisplay_SetupTool
             this.comboUserAlbums.FormattingEnabled = true;
             this.comboUserAlbums.Location = new System.Drawing.Point(9, 15);
             this.comboUserAlbums.Name = "comboUserAlbums";
-            this.comboUserAlbums.Size = new System.Drawing.Size(141, DEFAULT_PD_CHAR_COUNT);
+            this.comboUserAlbums.Size = new System.Drawing.Size(141, 20);
             this.comboUserAlbums.TabIndex = 0;
             this.comboUserAlbums.SelectedIndexChanged += new System.EventHandler(this.comboUserAlbums_SelectedIndexChanged);
             // 
@@ -1480,7 +1480,7 @@ namespace GraphicDisplay_SetupTool
             // 
             // btnApplyScreenSaverGroup
             // 
-            this.btnApplyScreenSaverGroup.Location = new System.Drawing.Point(216, DEFAULT_PD_FONT_SIZE);
+            this.btnApplyScreenSaverGroup.Location = new System.Drawing.Point(216, 60);
             this.btnApplyScreenSaverGroup.Name = "btnApplyScreenSaverGroup";
             this.btnApplyScreenSaverGroup.Size = new System.Drawing.Size(54, 44);
             this.btnApplyScreenSaverGroup.TabIndex = 11;
@@ -1503,7 +1503,7 @@ namespace GraphicDisplay_SetupTool
             this.comboScreenSaverScaleMode.FormattingEnabled = true;
             this.comboScreenSaverScaleMode.Location = new System.Drawing.Point(103, 32);
             this.comboScreenSaverScaleMode.Name = "comboScreenSaverScaleMode";
-            this.comboScreenSaverScaleMode.Size = new System.Drawing.Size(106, DEFAULT_PD_CHAR_COUNT);
+            this.comboScreenSaverScaleMode.Size = new System.Drawing.Size(106, 20);
             this.comboScreenSaverScaleMode.TabIndex = 7;
             // 
             // lblScreenSaverScaleMode
@@ -1625,7 +1625,7 @@ namespace GraphicDisplay_SetupTool
             this.comboPictureScaleMode.FormattingEnabled = true;
             this.comboPictureScaleMode.Location = new System.Drawing.Point(103, 32);
             this.comboPictureScaleMode.Name = "comboPictureScaleMode";
-            this.comboPictureScaleMode.Size = new System.Drawing.Size(106, DEFAULT_PD_CHAR_COUNT);
+            this.comboPictureScaleMode.Size = new System.Drawing.Size(106, 20);
             this.comboPictureScaleMode.TabIndex = 7;
             // 
             // lblPictureScaleMode
@@ -1728,7 +1728,7 @@ namespace GraphicDisplay_SetupTool
             this.comboInternationalChar.FormattingEnabled = true;
             this.comboInternationalChar.Location = new System.Drawing.Point(124, 36);
             this.comboInternationalChar.Name = "comboInternationalChar";
-            this.comboInternationalChar.Size = new System.Drawing.Size(DEVICE_IMAGE_ALBUM_MAX, DEFAULT_PD_CHAR_COUNT);
+            this.comboInternationalChar.Size = new System.Drawing.Size(100, 20);
             this.comboInternationalChar.TabIndex = 3;
             // 
             // lblInternationalCharacter
@@ -1746,7 +1746,7 @@ namespace GraphicDisplay_SetupTool
             this.comboCodePage.FormattingEnabled = true;
             this.comboCodePage.Location = new System.Drawing.Point(124, 12);
             this.comboCodePage.Name = "comboCodePage";
-            this.comboCodePage.Size = new System.Drawing.Size(DEVICE_IMAGE_ALBUM_MAX, DEFAULT_PD_CHAR_COUNT);
+            this.comboCodePage.Size = new System.Drawing.Size(100, 20);
             this.comboCodePage.TabIndex = 1;
             // 
             // lblCodePage
@@ -1787,7 +1787,7 @@ namespace GraphicDisplay_SetupTool
             this.comboDeviceBaudRate.FormattingEnabled = true;
             this.comboDeviceBaudRate.Location = new System.Drawing.Point(103, 36);
             this.comboDeviceBaudRate.Name = "comboDeviceBaudRate";
-            this.comboDeviceBaudRate.Size = new System.Drawing.Size(106, DEFAULT_PD_CHAR_COUNT);
+            this.comboDeviceBaudRate.Size = new System.Drawing.Size(106, 20);
             this.comboDeviceBaudRate.TabIndex = 3;
             // 
             // lblDeviceBaudRate
@@ -1805,7 +1805,7 @@ namespace GraphicDisplay_SetupTool
             this.comboCommandMode.FormattingEnabled = true;
             this.comboCommandMode.Location = new System.Drawing.Point(103, 12);
             this.comboCommandMode.Name = "comboCommandMode";
-            this.comboCommandMode.Size = new System.Drawing.Size(106, DEFAULT_PD_CHAR_COUNT);
+            this.comboCommandMode.Size = new System.Drawing.Size(106, 20);
             this.comboCommandMode.TabIndex = 1;
             // 
             // lblCommandMode
@@ -1835,7 +1835,7 @@ namespace GraphicDisplay_SetupTool
             // 
             this.panelMovingSignControlGroup.Controls.Add(this.btnSendMovingSignString);
             this.panelMovingSignControlGroup.Controls.Add(this.tbxMovingSignString);
-            this.panelMovingSignControlGroup.Location = new System.Drawing.Point(14, DEFAULT_PD_SIZE_HEIGHT);
+            this.panelMovingSignControlGroup.Location = new System.Drawing.Point(14, 240);
             this.panelMovingSignControlGroup.Name = "panelMovingSignControlGroup";
             this.panelMovingSignControlGroup.Size = new System.Drawing.Size(566, 42);
             this.panelMovingSignControlGroup.TabIndex = 3;
@@ -1959,7 +1959,7 @@ namespace GraphicDisplay_SetupTool
             // 
             this.btnDynamicTextBackColorSelection.Location = new System.Drawing.Point(528, 55);
             this.btnDynamicTextBackColorSelection.Name = "btnDynamicTextBackColorSelection";
-            this.btnDynamicTextBackColorSelection.Size = new System.Drawing.Size(30, DEFAULT_PD_CHAR_COUNT);
+            this.btnDynamicTextBackColorSelection.Size = new System.Drawing.Size(30, 20);
             this.btnDynamicTextBackColorSelection.TabIndex = 25;
             this.btnDynamicTextBackColorSelection.Text = "....";
             this.btnDynamicTextBackColorSelection.UseVisualStyleBackColor = true;
@@ -2005,7 +2005,7 @@ namespace GraphicDisplay_SetupTool
             this.lblDynamicTextBackColor.Location = new System.Drawing.Point(413, 14);
             this.lblDynamicTextBackColor.Name = "lblDynamicTextBackColor";
             this.lblDynamicTextBackColor.Size = new System.Drawing.Size(92, 12);
-            this.lblDynamicTextBackColor.TabIndex = DEFAULT_PD_CHAR_COUNT;
+            this.lblDynamicTextBackColor.TabIndex = 20;
             this.lblDynamicTextBackColor.Text = "3.Text Back Color";
             // 
             // label11
@@ -2045,7 +2045,7 @@ namespace GraphicDisplay_SetupTool
             // 
             this.btnDynamicTextFontColorSelection.Location = new System.Drawing.Point(373, 55);
             this.btnDynamicTextFontColorSelection.Name = "btnDynamicTextFontColorSelection";
-            this.btnDynamicTextFontColorSelection.Size = new System.Drawing.Size(30, DEFAULT_PD_CHAR_COUNT);
+            this.btnDynamicTextFontColorSelection.Size = new System.Drawing.Size(30, 20);
             this.btnDynamicTextFontColorSelection.TabIndex = 16;
             this.btnDynamicTextFontColorSelection.Text = "....";
             this.btnDynamicTextFontColorSelection.UseVisualStyleBackColor = true;
@@ -2373,7 +2373,7 @@ namespace GraphicDisplay_SetupTool
             // 
             // tmrXModemSendNextPacket
             // 
-            this.tmrXModemSendNextPacket.Interval = DEFAULT_PD_CHAR_COUNT;
+            this.tmrXModemSendNextPacket.Interval = 20;
             this.tmrXModemSendNextPacket.Tick += new System.EventHandler(this.tmrXModemSendNextPacket_Tick);
             // 
             // tmrCheckFinalAnswered
@@ -2388,9 +2388,9 @@ namespace GraphicDisplay_SetupTool
             "Tradtional Chinese",
             "Simplified Chinese",
             "Japanese Kanji"});
-            this.comboDeviceLanguageFont.Location = new System.Drawing.Point(124, DEFAULT_PD_FONT_SIZE);
+            this.comboDeviceLanguageFont.Location = new System.Drawing.Point(124, 60);
             this.comboDeviceLanguageFont.Name = "comboDeviceLanguageFont";
-            this.comboDeviceLanguageFont.Size = new System.Drawing.Size(138, DEFAULT_PD_CHAR_COUNT);
+            this.comboDeviceLanguageFont.Size = new System.Drawing.Size(138, 20);
             this.comboDeviceLanguageFont.TabIndex = 7;
             // 
             // lblDeviceLanguageFont
