@@ -423,7 +423,7 @@ namespace GraphicDisplay_SetupTool
       this.TransferFunctionCallBack = null;
       this.WaitingFinalAnsweredCallBack = new MainForm.WaitingFinalAnsweredEventHandler(this.WaitingDeviceFinalAnswered);
 
-      #region CHECK_AND_CREATE_REGISTRY_TEXTWRITER
+      #region CHECK_AND_CREATE_REGISTRY_SUBKEY
 
       this.CheckAndCreateWindowsRegistrySubKey(MainForm.ApplicationRegistryKey);
 
