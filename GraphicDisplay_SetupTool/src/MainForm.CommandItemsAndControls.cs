@@ -166,7 +166,7 @@ namespace GraphicDisplay_SetupTool
 		private bool SearchMixedColorEnumToDisplayEnums(EnumMixedColorCommand MixedColor, out EnumDisplayCommand Color_R, out EnumDisplayCommand Color_G, out EnumDisplayCommand Color_B)
 		{
 			String tempString = String.Empty;
-			int tempInteger = 0;
+			int LineNumber = 0;
 			switch (MixedColor)
 			{
 				case EnumMixedColorCommand.BG_COLOR:
@@ -198,8 +198,8 @@ namespace GraphicDisplay_SetupTool
 				case EnumMixedColorCommand.LINE11_COLOR:
 				case EnumMixedColorCommand.LINE12_COLOR:
 					tempString = MixedColor.ToString().Substring(4,2).Replace("_", "");
-					tempInteger = Int32.Parse(tempString);
-					if (!SearchLineFontColorEnums(tempInteger, out Color_R, out Color_G, out Color_B))
+					LineNumber = Int32.Parse(tempString);
+					if (!SearchLineFontColorEnums(LineNumber, out Color_R, out Color_G, out Color_B))
 					{
 						return false;
 					}
@@ -218,8 +218,8 @@ namespace GraphicDisplay_SetupTool
 				case EnumMixedColorCommand.LINE11_BGCOLOR:
 				case EnumMixedColorCommand.LINE12_BGCOLOR:
 					tempString = MixedColor.ToString().Substring(4,2).Replace("_", "");
-					tempInteger = Int32.Parse(tempString);
-					if (!SearchLineBackgroundColorEnums(tempInteger, out Color_R, out Color_G, out Color_B))
+					LineNumber = Int32.Parse(tempString);
+					if (!SearchLineBackgroundColorEnums(LineNumber, out Color_R, out Color_G, out Color_B))
 					{
 						return false;
 					}

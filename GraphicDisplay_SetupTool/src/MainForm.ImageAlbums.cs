@@ -182,7 +182,7 @@ namespace GraphicDisplay_SetupTool
             if (comboUserAlbums.SelectedIndex < 0)
                 return false;
 
-            int ListboxAlbumNameIndex = comboUserAlbums.SelectedIndex;
+            int AlbumIndex = comboUserAlbums.SelectedIndex;
 
             //check parameter
             if ((Operation == EnumImageListOperation.AddToLast) ||
@@ -194,7 +194,7 @@ namespace GraphicDisplay_SetupTool
             }
             else
             {
-                if ((Position < 0) || (Position >= ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Count))
+                if ((Position < 0) || (Position >= ImageAlbumCollection[AlbumIndex].ImageListCollection.Count))
                     return false;
             }
 
@@ -202,7 +202,7 @@ namespace GraphicDisplay_SetupTool
             {
                 case EnumImageListOperation.Clear:
                     ImageNameStringsForCurrentAlbum.Clear();
-                    ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Clear();
+                    ImageAlbumCollection[AlbumIndex].ImageListCollection.Clear();
                     break;
 
                 case EnumImageListOperation.AddToLast:
@@ -216,7 +216,7 @@ namespace GraphicDisplay_SetupTool
 
                         for (int cnt = 0; cnt < DEVICE_IMAGE_LIST_MAX; cnt++)
                         {
-                            DeviceImageName = "A" + ListboxAlbumNameIndex.ToString("D2") + "P" + cnt.ToString("D3") + ".JPG";
+                            DeviceImageName = "A" + AlbumIndex.ToString("D2") + "P" + cnt.ToString("D3") + ".JPG";
                             if (ImageNameStringsForCurrentAlbum.Contains(DeviceImageName))
                                 continue;
                             else
@@ -263,12 +263,12 @@ namespace GraphicDisplay_SetupTool
                             if (Operation == EnumImageListOperation.AddToLast)
                             {
                                 ImageNameStringsForCurrentAlbum.Add(DeviceImageName);
-                                ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Add(imageItem);
+                                ImageAlbumCollection[AlbumIndex].ImageListCollection.Add(imageItem);
                             }
                             else
                             {
                                 ImageNameStringsForCurrentAlbum.Insert(Position, DeviceImageName);
-                                ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Insert(Position, imageItem);
+                                ImageAlbumCollection[AlbumIndex].ImageListCollection.Insert(Position, imageItem);
                             }
 
                             RefreshUserImagesList();
@@ -293,7 +293,7 @@ namespace GraphicDisplay_SetupTool
                         FileInfo fileInfo = new FileInfo(FullFileName);
 
                         IMAGEITEM newImageItem = new IMAGEITEM();
-                        newImageItem.ImageName = ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection[Position].ImageName;
+                        newImageItem.ImageName = ImageAlbumCollection[AlbumIndex].ImageListCollection[Position].ImageName;
                         newImageItem.PathName = fileInfo.DirectoryName;
                         newImageItem.FileName = fileInfo.Name;
                         newImageItem.ImageSize = fileInfo.Length;
@@ -322,8 +322,8 @@ namespace GraphicDisplay_SetupTool
                             WriteWindowsRegistryKeyItem(EnumWindowsRegistryKeyItem.LastImageSelectedPath, fileInfo.DirectoryName);
                         }
 
-                        ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.RemoveAt(Position);
-                        ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Insert(Position, newImageItem);
+                        ImageAlbumCollection[AlbumIndex].ImageListCollection.RemoveAt(Position);
+                        ImageAlbumCollection[AlbumIndex].ImageListCollection.Insert(Position, newImageItem);
 
                         PreviewThumbnailImage(FullFileName); //refresh image
 
@@ -332,7 +332,7 @@ namespace GraphicDisplay_SetupTool
                 case EnumImageListOperation.RemoveAt:
                     {
                         ImageNameStringsForCurrentAlbum.RemoveAt(Position);
-                        ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.RemoveAt(Position);
+                        ImageAlbumCollection[AlbumIndex].ImageListCollection.RemoveAt(Position);
                         RefreshUserImagesList();
                         listUserImages.SelectedIndex = -1;
 
@@ -343,11 +343,11 @@ namespace GraphicDisplay_SetupTool
 
                 case EnumImageListOperation.MoveTop:
                     {
-                        IMAGEITEM tempImageItem = ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection[Position];
-                        ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.RemoveAt(Position);
+                        IMAGEITEM tempImageItem = ImageAlbumCollection[AlbumIndex].ImageListCollection[Position];
+                        ImageAlbumCollection[AlbumIndex].ImageListCollection.RemoveAt(Position);
                         ImageNameStringsForCurrentAlbum.RemoveAt(Position);
 
-                        ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Insert(0, tempImageItem);
+                        ImageAlbumCollection[AlbumIndex].ImageListCollection.Insert(0, tempImageItem);
                         ImageNameStringsForCurrentAlbum.Insert(0, tempImageItem.ImageName);
 
                         RefreshUserImagesList();
@@ -358,11 +358,11 @@ namespace GraphicDisplay_SetupTool
 
                 case EnumImageListOperation.MoveEnd:
                     {
-                        IMAGEITEM tempImageItem = ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection[Position];
-                        ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.RemoveAt(Position);
+                        IMAGEITEM tempImageItem = ImageAlbumCollection[AlbumIndex].ImageListCollection[Position];
+                        ImageAlbumCollection[AlbumIndex].ImageListCollection.RemoveAt(Position);
                         ImageNameStringsForCurrentAlbum.RemoveAt(Position);
 
-                        ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Add(tempImageItem);
+                        ImageAlbumCollection[AlbumIndex].ImageListCollection.Add(tempImageItem);
                         ImageNameStringsForCurrentAlbum.Add(tempImageItem.ImageName);
 
                         RefreshUserImagesList();
@@ -372,7 +372,7 @@ namespace GraphicDisplay_SetupTool
 
                 case EnumImageListOperation.MoveUp:
                     {
-                        SwapImageListItem(ListboxAlbumNameIndex, Position, ListboxAlbumNameIndex, Position - 1);
+                        SwapImageListItem(AlbumIndex, Position, AlbumIndex, Position - 1);
                         RefreshUserImagesList();
                         listUserImages.SelectedIndex = Position - 1;
 
@@ -380,7 +380,7 @@ namespace GraphicDisplay_SetupTool
 
                 case EnumImageListOperation.MoveDown:
                     {
-                        SwapImageListItem(ListboxAlbumNameIndex, Position, ListboxAlbumNameIndex, Position + 1);
+                        SwapImageListItem(AlbumIndex, Position, AlbumIndex, Position + 1);
                         RefreshUserImagesList();
                         listUserImages.SelectedIndex = Position + 1;
 
@@ -421,13 +421,13 @@ namespace GraphicDisplay_SetupTool
             if (comboUserAlbums.SelectedIndex < 0)
                 return;
 
-            int ListboxAlbumNameIndex = comboUserAlbums.SelectedIndex;
-            if (ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Count <= 0)
+            int AlbumIndex = comboUserAlbums.SelectedIndex;
+            if (ImageAlbumCollection[AlbumIndex].ImageListCollection.Count <= 0)
                 return;
 
-            for (int Counter = 0; Counter < ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection.Count; Counter++)
+            for (int Counter = 0; Counter < ImageAlbumCollection[AlbumIndex].ImageListCollection.Count; Counter++)
             {
-                string strItem = Counter.ToString("D3") + " : " + ImageAlbumCollection[ListboxAlbumNameIndex].ImageListCollection[Counter].ImageName;
+                string strItem = Counter.ToString("D3") + " : " + ImageAlbumCollection[AlbumIndex].ImageListCollection[Counter].ImageName;
                 listUserImages.Items.Add(strItem);
             }
         }
@@ -772,13 +772,13 @@ namespace GraphicDisplay_SetupTool
             try
             {
                 DownloadFileInformation = new FileInfo(DownloadFirmwareFileName);
-                DownloadFileCatchBuffer = new byte[DownloadFileInformation.Length];
+                DownloadFileBuffer = new byte[DownloadFileInformation.Length];
 
                 using (FileStream inputFileStream = new FileStream(DownloadFirmwareFileName, FileMode.Open, FileAccess.Read))
                 {
                     using (BinaryReader reader = new BinaryReader(inputFileStream))
                     {
-                        DownloadFileCatchBuffer = reader.ReadBytes((int)DownloadFileInformation.Length);
+                        DownloadFileBuffer = reader.ReadBytes((int)DownloadFileInformation.Length);
                         reader.Close();
                     }
                     inputFileStream.Close();

@@ -154,8 +154,8 @@ namespace GraphicDisplay_SetupTool
                     RS232SendBuffer[0] = XMODEM_PROTOCOL_STX;
                     RS232SendBuffer[1] = DownloadFrameSequence;
                     RS232SendBuffer[2] = (byte)(COLOR_DEEP_MAXIMUM - DownloadFrameSequence);
-                    Array.Copy(DownloadFileCatchBuffer, CurrentBinaryPosition, RS232SendBuffer, 3, transferLength);
-                    uCRCResult = this.ComputerCRC.CalcCRCITT(RS232SendBuffer, 3, XMODEM_PACKET_LENGTH);
+                    Array.Copy(DownloadFileBuffer, CurrentBinaryPosition, RS232SendBuffer, 3, transferLength);
+                    uCRCResult = this.CRCCalculator.CalcCRCITT(RS232SendBuffer, 3, XMODEM_PACKET_LENGTH);
                     byte[] crc16Bytes = BitConverter.GetBytes(uCRCResult);
                     RS232SendBuffer[1027] = crc16Bytes[1];
                     RS232SendBuffer[1028] = crc16Bytes[0];
@@ -244,13 +244,13 @@ namespace GraphicDisplay_SetupTool
                 try
                 {
                     DownloadFileInformation = new System.IO.FileInfo(FullFileName);
-                    DownloadFileCatchBuffer = new byte[DownloadFileInformation.Length];
+                    DownloadFileBuffer = new byte[DownloadFileInformation.Length];
 
                     using (FileStream fileHandle = new FileStream(FullFileName, FileMode.Open, FileAccess.Read))
                     {
                         using (BinaryReader readBinaryStream = new BinaryReader(fileHandle))
                         {
-                            DownloadFileCatchBuffer = readBinaryStream.ReadBytes((int)DownloadFileInformation.Length);
+                            DownloadFileBuffer = readBinaryStream.ReadBytes((int)DownloadFileInformation.Length);
                             readBinaryStream.Close();
                         }
                         fileHandle.Close();
@@ -370,17 +370,17 @@ namespace GraphicDisplay_SetupTool
             {
                 while (CurrentBinaryPosition < DownloadFileInformation.Length)
                 {
-                    int ul_count = XMODEM_PACKET_LENGTH;
-                    if ((DownloadFileInformation.Length - CurrentBinaryPosition) < ul_count)
+                    int packetLength = XMODEM_PACKET_LENGTH;
+                    if ((DownloadFileInformation.Length - CurrentBinaryPosition) < packetLength)
                     {
-                        ul_count = (int)DownloadFileInformation.Length - CurrentBinaryPosition;
+                        packetLength = (int)DownloadFileInformation.Length - CurrentBinaryPosition;
                     }
 
-                    Array.Copy(DownloadFileCatchBuffer, CurrentBinaryPosition, RS232SendBuffer, 0, ul_count);
-                    RS232SendBufferLength = ul_count;
-                    CurrentBinaryPosition += ul_count;
+                    Array.Copy(DownloadFileBuffer, CurrentBinaryPosition, RS232SendBuffer, 0, packetLength);
+                    RS232SendBufferLength = packetLength;
+                    CurrentBinaryPosition += packetLength;
 
-                    FileTransferProgressBar.Value += ul_count;
+                    FileTransferProgressBar.Value += packetLength;
 
                     MyDelay(20);
 
@@ -974,23 +974,23 @@ namespace GraphicDisplay_SetupTool
                 return;
             }
 
-            byte ui_posx = 1;
-            byte ui_posy = 1;
+            byte PositionX = 1;
+            byte PositionY = 1;
 
             try
             {
-                ui_posx = byte.Parse(tbxTextPositionX.Text);
-                ui_posy = byte.Parse(tbxTextPositionY.Text);
+                PositionX = byte.Parse(tbxTextPositionX.Text);
+                PositionY = byte.Parse(tbxTextPositionY.Text);
             }
             catch (Exception)
             {
                 return;
             }
 
-            if ((ui_posx <= 0)
-                || (ui_posy <= 0)
-                || (ui_posy > (byte)numericLineCount.Value)
-                || (ui_posx > (byte)numericCharCount.Value))
+            if ((PositionX <= 0)
+                || (PositionY <= 0)
+                || (PositionY > (byte)numericLineCount.Value)
+                || (PositionX > (byte)numericCharCount.Value))
             {
                 string messageText = "The Input Value of X or Y is Over-Range!!";
                 string messageCaption = ApplicationLanguageResources.GetString("MessageString_ErrorMessage", ApplicationLanguageCulture);
@@ -1000,8 +1000,8 @@ namespace GraphicDisplay_SetupTool
 
             RS232SendBuffer[0] = 0x1F;
             RS232SendBuffer[1] = 0x24;
-            RS232SendBuffer[2] = ui_posx;
-            RS232SendBuffer[3] = ui_posy;
+            RS232SendBuffer[2] = PositionX;
+            RS232SendBuffer[3] = PositionY;
             RS232SendBufferLength = 4;
 
             SendDeviceCommand(EnumDeviceCommand.DeviceEmulationCommands, null, 0);

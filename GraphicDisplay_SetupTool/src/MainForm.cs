@@ -137,7 +137,7 @@ namespace GraphicDisplay_SetupTool
     #region CLASS_INSTANCE_VARIABLE_DECLARATION
 
     private SerialPort ConnectedComPort = new SerialPort();
-    private CRCTool ComputerCRC = new CRCTool();
+    private CRCTool CRCCalculator = new CRCTool();
     private ColorSelection ColorSelectionDialog = new ColorSelection();
     private ImageProcessingForm ImageProcessingDialog = new ImageProcessingForm();
 
@@ -170,7 +170,7 @@ namespace GraphicDisplay_SetupTool
     #region DOWNLOAD_FILE_OBJECT
 
     private FileInfo DownloadFileInformation = null;
-    private Byte[] DownloadFileCatchBuffer = null;
+    private Byte[] DownloadFileBuffer = null;
     private Byte DownloadFrameSequence = 0x00;
     private Boolean IsReadyForNextPacket = false;
 
@@ -418,7 +418,7 @@ namespace GraphicDisplay_SetupTool
     {
       this.InitializeComponent();
 
-      this.ComputerCRC.Init(CRCTool.CRCCode.CRC_CCITT);
+      this.CRCCalculator.Init(CRCTool.CRCCode.CRC_CCITT);
       this.ConnectedComPort.DataReceived += new SerialDataReceivedEventHandler(this.port_DataReceived);
       this.TransferFunctionCallBack = null;
       this.WaitingFinalAnsweredCallBack = new MainForm.WaitingFinalAnsweredEventHandler(this.WaitingDeviceFinalAnswered);
