@@ -262,20 +262,6 @@ namespace GraphicDisplay_SetupTool
             return SerialPort.GetPortNames().OrderBy(a => a.Length > 3 && int.TryParse(a.Substring(3), out num) ? num : 0).ToArray();
         }
 
-        private bool TryParseSerialPortIndex(string InString, out int result)
-        {
-            try
-            {
-                result = Int32.Parse(InString);
-            }
-            catch (Exception)
-            {
-                result = 0;
-                return (false);
-            }
-            return (true);
-        }
-
         private void btnComPort_Click(object sender, EventArgs e)
         {
 
